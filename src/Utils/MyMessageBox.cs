@@ -13,6 +13,7 @@ namespace Velnera.Utils
         private const int ToastTimeout = 3000;
         private const string ErrorCaption = "错误";
         private const string QuestionCaption = "询问";
+        private static Image warningIcon;
 
         public static void ShowToastNotification(Control control, string text)
         {
@@ -21,7 +22,7 @@ namespace Velnera.Utils
 
         public static void ShowToastNotificationAddIcon(Control control, string text)
         {
-            ToastNotification.Show(control, text, SystemIcons.Warning.ToBitmap(), ToastTimeout);
+            ToastNotification.Show(control, text, warningIcon ?? (warningIcon = SystemIcons.Warning.ToBitmap()), ToastTimeout);
         }
 
         public static void MessageBoxShowError(string text)

@@ -36,6 +36,7 @@ namespace DevComponents.DotNetBar
         {
             internal readonly Timer timer = new Timer();
             private readonly Image image;
+            private static readonly Font ToastFont = new Font(SystemFonts.DefaultFont.FontFamily, 10F);
 
             public Toast(string message, Image image)
             {
@@ -43,7 +44,7 @@ namespace DevComponents.DotNetBar
                 Text = message;
                 BackColor = Color.FromArgb(64, 64, 64);
                 ForeColor = Color.White;
-                Font = new Font(SystemFonts.DefaultFont.FontFamily, 10F);
+                Font = ToastFont;
                 Size textSize = TextRenderer.MeasureText(message ?? "", Font);
                 int imageWidth = image == null ? 0 : image.Width + 8;
                 Size = new Size(textSize.Width + imageWidth + 24, System.Math.Max(textSize.Height, image == null ? 0 : image.Height) + 20);
