@@ -759,15 +759,15 @@ namespace Velnera.Common.SCDataWS
         /// <summary>
         /// This runs through SendOrPostCallback, so arg arrives typed as object. InvokeAsync always
         /// supplies an InvokeCompletedEventArgs, which is why the cast below holds. Nothing is
-        /// raised when field b is null, so a call made with no subscriber completes silently.
+        /// raised when GetPurchasePlanListCompleted is null, so a call made with no subscriber completes silently.
         /// </summary>
         private void OnGetPurchasePlanListOperationCompleted(object arg) {
-            if ((this.b != null)) {
+            if ((this.GetPurchasePlanListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are handed over as received. When Error
                 // is set, reading the result from the event args is expected to throw, so handlers
                 // should check Error first.
-                this.b(this, new GetPurchasePlanListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPurchasePlanListCompleted(this, new GetPurchasePlanListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -807,6 +807,13 @@ namespace Velnera.Common.SCDataWS
             this.InvokeAsync("GetPurchasePlanListCount", new object[] {
                         ticket,
                         dto}, this.GetPurchasePlanListCountOperationCompleted, userState);
+        }
+        
+        private void OnGetPurchasePlanListCountOperationCompleted(object arg) {
+            if ((this.GetPurchasePlanListCountCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetPurchasePlanListCountCompleted(this, new GetPurchasePlanListCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }
