@@ -30,7 +30,7 @@ namespace Velnera.Common.DB
         private static readonly Dictionary<string, DataTable> schemas = new Dictionary<string, DataTable>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// 按 ds 中各表的架构建立缓存库和表。已有的同名同列的表保留其中的行，列不同的表重建。
+        /// 按 ds 中各表的架构建立缓存库和表。同名的旧表被重建，缓存从空表开始。
         /// </summary>
         public static void CreateDB(DataSet ds)
         {
@@ -40,10 +40,7 @@ namespace Velnera.Common.DB
                 foreach (DataTable table in ds.Tables)
                 {
                     schemas[table.TableName] = table.Clone();
-                    if (!SameColumns(table))
-                    {
-                        Execute("DROP TABLE IF EXISTS " + Quote(table.TableName));
-                    }
+                    Execute("DROP TABLE IF EXISTS " + Quote(table.TableName));
                     CreateTable(table);
                 }
             }
@@ -210,26 +207,6 @@ namespace Velnera.Common.DB
             }
             sql.Append(keys.Count > 0 ? "))" : ")");
             Execute(sql.ToString());
-        }
-
-        private static bool SameColumns(DataTable table)
-        {
-            int i = 0;
-            using (SqliteCommand cmd = new SqliteCommand("PRAGMA table_info(" + Quote(table.TableName) + ")", conn))
-            using (SqliteDataReader reader = cmd.ExecuteReader())
-            {
-                while (reader.Read())
-                {
-                    if (i >= table.Columns.Count
-                        || (string)reader["name"] != table.Columns[i].ColumnName
-                        || (string)reader["type"] != Affinity(table.Columns[i].DataType))
-                    {
-                        return false;
-                    }
-                    i++;
-                }
-            }
-            return i == table.Columns.Count;
         }
 
         private static string Quote(string name)
