@@ -34,6 +34,7 @@ namespace Velnera.WebServices
             dto.F_Member_ID = Guid.Empty;
             dto.F_Create_Time = dto.F_Last_Modify_Time = DateTime.Now;
             dto.F_IsValid = true;
+            dto.F_Notification_SendType = dto.F_Notification_SendType ?? "0";
             return S.Add(Members, dto);
         }
 

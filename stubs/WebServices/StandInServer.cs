@@ -88,7 +88,7 @@ namespace Velnera.WebServices
             {
                 op = (ctx.Request.Headers["SOAPAction"] ?? "").Trim('"');
                 op = op.Substring(op.LastIndexOf('/') + 1);
-                object service;
+                object service = null;
                 MethodInfo method = null;
                 if (ctx.Request.HttpMethod == "POST" && services.TryGetValue(ctx.Request.Url.AbsolutePath, out service))
                 {

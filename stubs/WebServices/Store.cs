@@ -22,10 +22,10 @@ namespace Velnera.WebServices
         {
             var company = new TenantDTO { F_Name = "Velnera Co.", F_ShortName = "Velnera", F_Login_ID = "velnera", F_Status = 1, F_MaxLgoinNumber = 100, F_Expiry_Date = new DateTime(2099, 12, 31), F_Create_Time = DateTime.Now, F_Last_Modify_Time = DateTime.Now };
             Add("T_Tenants", company);
-            Add("T_Members", new MemberDTO { F_Tenant_ID = company.F_Tenant_ID, F_Tenant_Name = company.F_Name, F_Tenant_Login_ID = "velnera", F_Login_ID = "admin", F_Password = "admin123", F_NickName = "Administrator", F_Role = 1, F_Status = 1, F_IsValid = true, F_Create_Time = DateTime.Now, F_Last_Modify_Time = DateTime.Now });
+            Add("T_Members", new MemberDTO { F_Tenant_ID = company.F_Tenant_ID, F_Tenant_Name = company.F_Name, F_Tenant_Login_ID = "velnera", F_Login_ID = "admin", F_Password = "admin123", F_NickName = "Administrator", F_Role = 1, F_Status = 1, F_IsValid = true, F_Notification_SendType = "0", F_Create_Time = DateTime.Now, F_Last_Modify_Time = DateTime.Now });
             var individual = new TenantDTO { F_Name = "demo", F_Login_ID = "", F_UserType = 1, F_Status = 1, F_MaxLgoinNumber = 1, F_Expiry_Date = new DateTime(2099, 12, 31), F_Create_Time = DateTime.Now, F_Last_Modify_Time = DateTime.Now };
             Add("T_Tenants", individual);
-            Add("T_Members", new MemberDTO { F_Tenant_ID = individual.F_Tenant_ID, F_Tenant_Name = individual.F_Name, F_Tenant_Login_ID = "", F_Login_ID = "demo", F_Password = "demo11", F_NickName = "demo", F_Role = 1, F_Status = 1, F_IsValid = true, F_Create_Time = DateTime.Now, F_Last_Modify_Time = DateTime.Now });
+            Add("T_Members", new MemberDTO { F_Tenant_ID = individual.F_Tenant_ID, F_Tenant_Name = individual.F_Name, F_Tenant_Login_ID = "", F_Login_ID = "demo", F_Password = "demo11", F_NickName = "demo", F_Role = 1, F_Status = 1, F_IsValid = true, F_Notification_SendType = "0", F_Create_Time = DateTime.Now, F_Last_Modify_Time = DateTime.Now });
             Table("T_SoftwareLicensing", typeof(SoftwareLicensingDTO));
             Table("T_EncryptDogs", typeof(EncryptDogDTO));
         }
