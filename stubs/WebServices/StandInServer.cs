@@ -24,6 +24,7 @@ namespace Velnera.WebServices
         readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, object> services;
         Thread loop;
+        bool stopped;
 
         public Store Store { get; private set; }
         public string Url { get; private set; }
@@ -60,7 +61,11 @@ namespace Velnera.WebServices
 
         public void Stop()
         {
-            if (listener.IsListening) listener.Stop();
+            lock (services)
+            {
+                if (stopped) return;
+                stopped = true;
+            }
             listener.Close();
         }
 
