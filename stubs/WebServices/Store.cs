@@ -237,12 +237,12 @@ namespace Velnera.WebServices
 
         public static byte[] Zip(DataSet ds)
         {
-            return Utils.ZipUtils.Zipbuffer(ds);
+            return global::Utils.ZipUtils.Zipbuffer(ds);
         }
 
         public static DataSet Unzip(byte[] bytes)
         {
-            return Utils.ZipUtils.UnZipbuffer(bytes);
+            return global::Utils.ZipUtils.UnZipbuffer(bytes);
         }
 
         public string Issue(Guid memberId)
