@@ -2053,7 +2053,7 @@ namespace Velnera.Common
                 log.Error(ex);
                 return HandleException(ex);
             }
-            DsProjects4Page.Clear();
+            DsProjects4Page.Reset();
             DsProjects4Page.Merge(ds);
             return DataLayerResult.Success;
         }
@@ -5287,7 +5287,7 @@ namespace Velnera.Common
                 log.Error(ex);
                 return HandleException(ex);
             }
-            DsProjects4Page.Clear();
+            DsProjects4Page.Reset();
             DsProjects4Page.Merge(ds);
             return DataLayerResult.Success;
         }
