@@ -75,14 +75,19 @@ namespace Velnera.Common.Tests
         }
 
         [Fact]
-        public void RealTimeDataCountsTheMembersProjects()
+        public void RealTimeDataCountsTheMembersProjectsAndUnreadMessages()
         {
             DataLayer dl = StandIn.Admin();
             Assert.Equal(DataLayerResult.Success, dl.GetMyRealTimeData());
-            int before = dl.MyRealTimeDataDTO.ProjectCount;
+            RealTimeDataDTO before = dl.MyRealTimeDataDTO;
             Assert.Equal(DataLayerResult.Success, dl.InsertProjects(new ProjectsDTO { F_Name = "Count " + Guid.NewGuid() }));
+            var to = new DataSet();
+            to.Tables.Add().Columns.Add("F_Member_ID", typeof(Guid));
+            to.Tables[0].Rows.Add(dl.CurrentMemberDTO.F_Member_ID);
+            Assert.Equal(DataLayerResult.Success, dl.InsertMessage(new MessageDTO { F_Title = "Count" }, to, false));
             Assert.Equal(DataLayerResult.Success, dl.GetMyRealTimeData());
-            Assert.Equal(before + 1, dl.MyRealTimeDataDTO.ProjectCount);
+            Assert.Equal(before.ProjectCount + 1, dl.MyRealTimeDataDTO.ProjectCount);
+            Assert.Equal(before.MessageCount + 1, dl.MyRealTimeDataDTO.MessageCount);
         }
 
         [Fact]
