@@ -152,6 +152,7 @@ namespace Velnera.WebServices
                         w.WriteStartElement("soap", "Fault", SoapNs);
                         w.WriteElementString("faultcode", "soap:Server");
                         w.WriteElementString("faultstring", op + ": " + ex.Message);
+                        w.WriteElementString("detail", "");
                         w.WriteEndElement();
                     });
                 }
