@@ -13,7 +13,7 @@ namespace Velnera.Common.Tests
     /// </summary>
     public class LoginScreenTests
     {
-        const string Key = @"Software\Velnera.Common.Tests\Login";
+        const string Key = @"Software\Velnera.Common.Tests";
         static Control ui;
         static Exception error;
 
