@@ -146,5 +146,25 @@ namespace Velnera.Common.Tests
             Assert.Equal(failuresExpected, failures);
             Assert.Equal(1, toasts);
         }
+
+        // A background login signs in and closes the form, remembering nothing.
+        [Fact]
+        public void SignsInInTheBackground()
+        {
+            DataLayer dl = StandIn.Connect();
+            int successes = 0;
+            DialogResult dr;
+            bool stayed = Show(c =>
+            {
+                c.LoginSuccess += delegate { successes++; };
+                Initialize(dl, c);
+                c.LoginBackground("velnera", "admin", "admin123");
+            }, ms => false, out dr);
+
+            Assert.False(stayed);
+            Assert.Equal(DialogResult.OK, dr);
+            Assert.Equal(1, successes);
+            Assert.Null(Registry.CurrentUser.OpenSubKey(Key));
+        }
     }
 }
