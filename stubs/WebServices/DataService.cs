@@ -92,11 +92,7 @@ namespace Velnera.WebServices
             {
                 foreach (DataRow from in t.Rows)
                 {
-                    DataRow r = S.AddRow(PurchasePlans, from);
-                    if (r["F_Purchase_Plan_ID"] is DBNull || (Guid)r["F_Purchase_Plan_ID"] == Guid.Empty) r["F_Purchase_Plan_ID"] = Guid.NewGuid();
-                    if (r["F_Tenant_ID"] is DBNull) r["F_Tenant_ID"] = me.F_Tenant_ID;
-                    if (r["F_Member_ID"] is DBNull) r["F_Member_ID"] = me.F_Member_ID;
-                    if (r["F_Create_Time"] is DBNull) r["F_Create_Time"] = DateTime.Now;
+                    Put(PurchasePlans, from, me, "F_Purchase_Plan_ID");
                     n++;
                 }
             }
