@@ -25,6 +25,7 @@ namespace Velnera.Common
         private string _availableServerURL = "";
         private bool _isCompanyUser = true;
         private int loginCount = 0;
+        private DateTime loginAllowedTime = DateTime.MinValue;
         private bool _isRunBackground = false;
         public UniformLoginUserControl uniformLoginUserControl1;
 
@@ -141,9 +142,12 @@ namespace Velnera.Common
             DevComponents.DotNetBar.ToastNotification.Close(this);
             if (loginCount >= 3)
             {
-                MyMessageBox.ShowToastNotificationAddIcon(this, "您频繁操作登录，请五分钟后再次登录！");
-                Thread.Sleep(new TimeSpan(0, 5, 0));
+                loginAllowedTime = DateTime.Now.Add(new TimeSpan(0, 5, 0));
                 loginCount = 0;
+            }
+            if (DateTime.Now < loginAllowedTime)
+            {
+                MyMessageBox.ShowToastNotificationAddIcon(this, "您频繁操作登录，请五分钟后再次登录！");
                 return;
             }
             this.uniformLoginUserControl1.txtTenantName.Text = this.uniformLoginUserControl1.txtTenantName.Text.Trim();
@@ -173,7 +177,7 @@ namespace Velnera.Common
                     {
                         this.uniformLoginUserControl1.circularProgress1.IsRunning = true;
                         this.uniformLoginUserControl1.circularProgress1.Visible = true;
-                        myBbackgroundWorker.RunWorkerAsync();
+                        myBbackgroundWorker.RunWorkerAsync(new string[] { uniformLoginUserControl1.txtTenantName.Text, uniformLoginUserControl1.txtUserName.Text, uniformLoginUserControl1.txtPassword.Text });
 
                     }
                     else
@@ -289,22 +293,24 @@ namespace Velnera.Common
             try
             {
                 BackgroundWorker worker = sender as BackgroundWorker;
+                string[] login = (string[])e.Argument;
                 if (worker.CancellationPending == false)
                 {
                     string _tenantName;
                     if (_isCompanyUser)
                     {
-                        _tenantName = uniformLoginUserControl1.txtTenantName.Text;
+                        _tenantName = login[0];
                     }
                     else
                     {
                         _tenantName = "";
                     }
-                    dlResult = m_DataLayer.Login(_tenantName, uniformLoginUserControl1.txtUserName.Text, uniformLoginUserControl1.txtPassword.Text);
+                    dlResult = m_DataLayer.Login(_tenantName, login[1], login[2]);
                 }
             }
             catch
             {
+                dlResult = DataLayerResult.NoResult;
             }
         }
         private void myBbackgroundWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)

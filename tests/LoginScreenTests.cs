@@ -147,6 +147,47 @@ namespace Velnera.Common.Tests
             Assert.Equal(1, toasts);
         }
 
+        // After three failed logins the next clicks are refused at once with a toast, and start no login.
+        [Fact]
+        public void RefusesLoginsAfterThreeFailures()
+        {
+            DataLayer dl = StandIn.Connect();
+            int failures = 0, clicks = 0;
+            long ms4and5 = -1;
+            string refused = null;
+            LoginUserControl ctl = null;
+            DialogResult dr;
+            bool stayed = Show(c =>
+            {
+                ctl = c;
+                c.LoginFailure += delegate { failures++; };
+                Initialize(dl, c);
+                c.uniformLoginUserControl1.txtTenantName.Text = "velnera";
+                c.uniformLoginUserControl1.txtUserName.Text = "admin";
+                c.uniformLoginUserControl1.txtPassword.Text = "wrong";
+            }, ms =>
+            {
+                if (failures < clicks) return false;
+                Button ok = ctl.uniformLoginUserControl1.btnOK;
+                if (clicks++ < 3)
+                {
+                    ok.PerformClick();
+                    return false;
+                }
+                System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+                ok.PerformClick();
+                ok.PerformClick();
+                ms4and5 = sw.ElapsedMilliseconds;
+                refused = ok.Text + "/" + (ctl.Controls.Count - 1);
+                return true;
+            }, out dr);
+
+            Assert.True(stayed);
+            Assert.Equal(3, failures);
+            Assert.InRange(ms4and5, 0, 2000);
+            Assert.Equal("登录/1", refused);
+        }
+
         // A background login signs in and closes the form, remembering nothing.
         [Fact]
         public void SignsInInTheBackground()
