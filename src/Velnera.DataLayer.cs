@@ -275,9 +275,14 @@ namespace Velnera.Common
             m_WsData.Proxy = webProxy;
 
             //检查代理地址是否有效
+            MemberDTO member = CurrentMemberDTO;
+            string ticket = m_Ticket;
+            CurrentMemberDTO = new MemberDTO();
             DataLayerResult result = Login("", "demo", "DEMO_PASSWORD");
 
-            // Puts back the configured proxy whatever the test returned.
+            // Puts back the signed-in member, the ticket and the configured proxy whatever the test returned.
+            CurrentMemberDTO = member;
+            m_Ticket = ticket;
             SetWebProxy();
             return result;
         }
@@ -4955,10 +4960,10 @@ namespace Velnera.Common
                 dto.F_Info_Type = F_Info_Type;
                 dto.F_SoftName = F_SoftName;
                 // The message goes in as an XML element named after the software, with OS version
-                // and message as attributes. exMessage is inserted as-is, with no escaping.
+                // and message as attributes. exMessage is escaped for the attribute.
                 string strInfo = string.Format(@"<{0}> <BugInfo OSName=""{1}"" Message=""{2}"" /></{0}>",
                     Utils.GlobalDefines.GetSubmitFromName((Utils.GlobalDefines.SoftwareSubmitFrom)dto.F_SoftName),
-                    System.Environment.OSVersion.Version.ToString(), exMessage);
+                    System.Environment.OSVersion.Version.ToString(), System.Security.SecurityElement.Escape(exMessage));
                 dto.F_Info_Content = strInfo;
                 intResult = m_WsData.InsertBugInfoCollect(dto);
                 if (intResult == 0)

@@ -109,10 +109,13 @@ namespace Velnera.Common.Tests
         [Fact]
         public void ProxyTest()
         {
-            DataLayer dl = StandIn.Connect();
+            DataLayer dl = StandIn.Admin();
+            string ticket = dl.m_Ticket;
             // The test login reaches the server, which refuses its fixed password.
             Assert.Equal(R.PasswdWrong, dl.TestWebProxy("0", "", "", "", "", ""));
             Assert.Equal(R.PasswdWrong, dl.TestWebProxy("3", "", "", "", "", ""));
+            // The signed-in member, the credentials kept for renewing and the ticket stay as they were.
+            Assert.Equal("velnera/admin/admin123/" + ticket, dl.CurrentMemberDTO.F_Tenant_Login_ID + "/" + dl.CurrentMemberDTO.F_Login_ID + "/" + dl.CurrentMemberDTO.F_Password + "/" + dl.m_Ticket);
             // Through a dead proxy the login cannot get out (loopback servers bypass proxies, so name another).
             try
             {
