@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using System.Threading;
 using Microsoft.Win32;
 using DevComponents.DotNetBar;
 using Velnera.Utils;
