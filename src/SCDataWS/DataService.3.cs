@@ -52,154 +52,154 @@ namespace Velnera.Common.SCDataWS {
         public event GetMonthFromSysLogCompletedEventHandler GetMonthFromSysLogCompleted {
             // Each completed event owns its own backing field, so adding or removing a handler
             // here never touches the lists of the other events.
-            add { CombineHandler(ref am, value); }
-            remove { RemoveHandler(ref am, value); }
+            add { CombineHandler(ref GetMonthFromSysLogCompletedEvent, value); }
+            remove { RemoveHandler(ref GetMonthFromSysLogCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetDayFromSysLogCompletedEventHandler GetDayFromSysLogCompleted {
-            add { CombineHandler(ref an, value); }
-            remove { RemoveHandler(ref an, value); }
+            add { CombineHandler(ref GetDayFromSysLogCompletedEvent, value); }
+            remove { RemoveHandler(ref GetDayFromSysLogCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetHourFromSysLogCompletedEventHandler GetHourFromSysLogCompleted {
-            add { CombineHandler(ref ao, value); }
-            remove { RemoveHandler(ref ao, value); }
+            add { CombineHandler(ref GetHourFromSysLogCompletedEvent, value); }
+            remove { RemoveHandler(ref GetHourFromSysLogCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetYearProvinceFromSysLogCompletedEventHandler GetYearProvinceFromSysLogCompleted {
-            add { CombineHandler(ref ap, value); }
-            remove { RemoveHandler(ref ap, value); }
+            add { CombineHandler(ref GetYearProvinceFromSysLogCompletedEvent, value); }
+            remove { RemoveHandler(ref GetYearProvinceFromSysLogCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetMonthProvinceFromSysLogCompletedEventHandler GetMonthProvinceFromSysLogCompleted {
-            add { CombineHandler(ref aq, value); }
-            remove { RemoveHandler(ref aq, value); }
+            add { CombineHandler(ref GetMonthProvinceFromSysLogCompletedEvent, value); }
+            remove { RemoveHandler(ref GetMonthProvinceFromSysLogCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetDayProvinceFromSysLogCompletedEventHandler GetDayProvinceFromSysLogCompleted {
-            add { CombineHandler(ref ar, value); }
-            remove { RemoveHandler(ref ar, value); }
+            add { CombineHandler(ref GetDayProvinceFromSysLogCompletedEvent, value); }
+            remove { RemoveHandler(ref GetDayProvinceFromSysLogCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event UpdateSettingsCompletedEventHandler UpdateSettingsCompleted {
             // Handlers of the same delegate added twice are invoked twice and need two removals to
             // be gone, because Combine and Remove work per occurrence.
-            add { CombineHandler(ref at, value); }
-            remove { RemoveHandler(ref at, value); }
+            add { CombineHandler(ref UpdateSettingsCompletedEvent, value); }
+            remove { RemoveHandler(ref UpdateSettingsCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetSettingListCompletedEventHandler GetSettingListCompleted {
-            add { CombineHandler(ref au, value); }
-            remove { RemoveHandler(ref au, value); }
+            add { CombineHandler(ref GetSettingListCompletedEvent, value); }
+            remove { RemoveHandler(ref GetSettingListCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetProjectsList4JsonCompletedEventHandler GetProjectsList4JsonCompleted {
-            add { CombineHandler(ref av, value); }
-            remove { RemoveHandler(ref av, value); }
+            add { CombineHandler(ref GetProjectsList4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref GetProjectsList4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetProjectsList4JsonByqueryCompletedEventHandler GetProjectsList4JsonByqueryCompleted {
-            add { CombineHandler(ref aw, value); }
-            remove { RemoveHandler(ref aw, value); }
+            add { CombineHandler(ref GetProjectsList4JsonByqueryCompletedEvent, value); }
+            remove { RemoveHandler(ref GetProjectsList4JsonByqueryCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetOneProject4JsonCompletedEventHandler GetOneProject4JsonCompleted {
-            add { CombineHandler(ref ax, value); }
-            remove { RemoveHandler(ref ax, value); }
+            add { CombineHandler(ref GetOneProject4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref GetOneProject4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetProjectTreeList4JsonCompletedEventHandler GetProjectTreeList4JsonCompleted {
-            add { CombineHandler(ref ay, value); }
-            remove { RemoveHandler(ref ay, value); }
+            add { CombineHandler(ref GetProjectTreeList4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref GetProjectTreeList4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetProjectTreeBomOneAllVersion4JsonCompletedEventHandler GetProjectTreeBomOneAllVersion4JsonCompleted {
-            add { CombineHandler(ref az, value); }
-            remove { RemoveHandler(ref az, value); }
+            add { CombineHandler(ref GetProjectTreeBomOneAllVersion4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref GetProjectTreeBomOneAllVersion4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetJournalsDetailsList4Project4JsonCompletedEventHandler GetJournalsDetailsList4Project4JsonCompleted {
-            add { CombineHandler(ref ba, value); }
-            remove { RemoveHandler(ref ba, value); }
+            add { CombineHandler(ref GetJournalsDetailsList4Project4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref GetJournalsDetailsList4Project4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetJournalsDetailsListByProjectID4JsonCompletedEventHandler GetJournalsDetailsListByProjectID4JsonCompleted {
-            add { CombineHandler(ref bb, value); }
-            remove { RemoveHandler(ref bb, value); }
+            add { CombineHandler(ref GetJournalsDetailsListByProjectID4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref GetJournalsDetailsListByProjectID4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetMessageList4JsonCompletedEventHandler GetMessageList4JsonCompleted {
-            add { CombineHandler(ref bc, value); }
-            remove { RemoveHandler(ref bc, value); }
+            add { CombineHandler(ref GetMessageList4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref GetMessageList4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetMessageList4JsonByQueryCompletedEventHandler GetMessageList4JsonByQueryCompleted {
-            add { CombineHandler(ref bd, value); }
-            remove { RemoveHandler(ref bd, value); }
+            add { CombineHandler(ref GetMessageList4JsonByQueryCompletedEvent, value); }
+            remove { RemoveHandler(ref GetMessageList4JsonByQueryCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetOneMsg4JsonCompletedEventHandler GetOneMsg4JsonCompleted {
-            add { CombineHandler(ref be, value); }
-            remove { RemoveHandler(ref be, value); }
+            add { CombineHandler(ref GetOneMsg4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref GetOneMsg4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event InsertMessage4JsonCompletedEventHandler InsertMessage4JsonCompleted {
-            add { CombineHandler(ref bf, value); }
-            remove { RemoveHandler(ref bf, value); }
+            add { CombineHandler(ref InsertMessage4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref InsertMessage4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetLogsList4JsonCompletedEventHandler GetLogsList4JsonCompleted {
-            add { CombineHandler(ref bg, value); }
-            remove { RemoveHandler(ref bg, value); }
+            add { CombineHandler(ref GetLogsList4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref GetLogsList4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetLogsList4JsonByQueryCompletedEventHandler GetLogsList4JsonByQueryCompleted {
-            add { CombineHandler(ref bh, value); }
-            remove { RemoveHandler(ref bh, value); }
+            add { CombineHandler(ref GetLogsList4JsonByQueryCompletedEvent, value); }
+            remove { RemoveHandler(ref GetLogsList4JsonByQueryCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event GetMemberList4JsonCompletedEventHandler GetMemberList4JsonCompleted {
-            add { CombineHandler(ref bi, value); }
-            remove { RemoveHandler(ref bi, value); }
+            add { CombineHandler(ref GetMemberList4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref GetMemberList4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event InsertUserInfoCollectCompletedEventHandler InsertUserInfoCollectCompleted {
-            add { CombineHandler(ref bj, value); }
-            remove { RemoveHandler(ref bj, value); }
+            add { CombineHandler(ref InsertUserInfoCollectCompletedEvent, value); }
+            remove { RemoveHandler(ref InsertUserInfoCollectCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event InsertUserInfoCollect4JsonCompletedEventHandler InsertUserInfoCollect4JsonCompleted {
-            add { CombineHandler(ref bk, value); }
-            remove { RemoveHandler(ref bk, value); }
+            add { CombineHandler(ref InsertUserInfoCollect4JsonCompletedEvent, value); }
+            remove { RemoveHandler(ref InsertUserInfoCollect4JsonCompletedEvent, value); }
         }
         
         /// <remarks/>
         public event InsertBugInfoCollectCompletedEventHandler InsertBugInfoCollectCompleted {
-            add { CombineHandler(ref bl, value); }
-            remove { RemoveHandler(ref bl, value); }
+            add { CombineHandler(ref InsertBugInfoCollectCompletedEvent, value); }
+            remove { RemoveHandler(ref InsertBugInfoCollectCompletedEvent, value); }
         }
     }
 }

@@ -9,10 +9,10 @@ namespace Velnera.Common.SCDataWS {
         public event InsertBugInfoCollect4JsonCompletedEventHandler InsertBugInfoCollect4JsonCompleted {
             // Delegate combination keeps duplicates. Subscribing the same handler twice makes it
             // run twice for each completed call.
-            add { bm += value; }
+            add { InsertBugInfoCollect4JsonCompletedEvent += value; }
             // Removing a handler that was never added leaves the field unchanged. Removing the
             // last handler sets the field back to null, so the raising code has to check for null.
-            remove { bm -= value; }
+            remove { InsertBugInfoCollect4JsonCompletedEvent -= value; }
         }
 
         /// <summary>
@@ -20,13 +20,13 @@ namespace Velnera.Common.SCDataWS {
         /// must keep pointing at the field that belongs to that event.
         /// </summary>
         public event GetMyRealTimeDataCompletedEventHandler GetMyRealTimeDataCompleted {
-            add { bn += value; }
-            remove { bn -= value; }
+            add { GetMyRealTimeDataCompletedEvent += value; }
+            remove { GetMyRealTimeDataCompletedEvent -= value; }
         }
 
         public event SendMessageCompletedEventHandler SendMessageCompleted {
-            add { bo += value; }
-            remove { bo -= value; }
+            add { SendMessageCompletedEvent += value; }
+            remove { SendMessageCompletedEvent -= value; }
         }
 
         /// <summary>
@@ -34,43 +34,43 @@ namespace Velnera.Common.SCDataWS {
         /// of them is not called when a different variant completes.
         /// </summary>
         public event GetMemberList2CompletedEventHandler GetMemberList2Completed {
-            add { bp += value; }
-            remove { bp -= value; }
+            add { GetMemberList2CompletedEvent += value; }
+            remove { GetMemberList2CompletedEvent -= value; }
         }
 
         public event GetMemberListAllCompletedEventHandler GetMemberListAllCompleted {
-            add { bq += value; }
-            remove { bq -= value; }
+            add { GetMemberListAllCompletedEvent += value; }
+            remove { GetMemberListAllCompletedEvent -= value; }
         }
 
         public event GetMemberListAll4JsonCompletedEventHandler GetMemberListAll4JsonCompleted {
-            add { br += value; }
-            remove { br -= value; }
+            add { GetMemberListAll4JsonCompletedEvent += value; }
+            remove { GetMemberListAll4JsonCompletedEvent -= value; }
         }
 
         public event GetTenantUsers4JsonCompletedEventHandler GetTenantUsers4JsonCompleted {
-            add { bs += value; }
-            remove { bs -= value; }
+            add { GetTenantUsers4JsonCompletedEvent += value; }
+            remove { GetTenantUsers4JsonCompletedEvent -= value; }
         }
 
         public event GetTreeInfo4JsonCompletedEventHandler GetTreeInfo4JsonCompleted {
-            add { bt += value; }
-            remove { bt -= value; }
+            add { GetTreeInfo4JsonCompletedEvent += value; }
+            remove { GetTreeInfo4JsonCompletedEvent -= value; }
         }
 
         public event GetDepartmentPersonListCompletedEventHandler GetDepartmentPersonListCompleted {
-            add { bu += value; }
-            remove { bu -= value; }
+            add { GetDepartmentPersonListCompletedEvent += value; }
+            remove { GetDepartmentPersonListCompletedEvent -= value; }
         }
 
         public event GetDepartmentPersonListIDCompletedEventHandler GetDepartmentPersonListIDCompleted {
-            add { bv += value; }
-            remove { bv -= value; }
+            add { GetDepartmentPersonListIDCompletedEvent += value; }
+            remove { GetDepartmentPersonListIDCompletedEvent -= value; }
         }
 
         public event GetMemberLockList4JsonCompletedEventHandler GetMemberLockList4JsonCompleted {
-            add { bw += value; }
-            remove { bw -= value; }
+            add { GetMemberLockList4JsonCompletedEvent += value; }
+            remove { GetMemberLockList4JsonCompletedEvent -= value; }
         }
 
         /// <summary>
@@ -78,53 +78,53 @@ namespace Velnera.Common.SCDataWS {
         /// GetMemberList2Completed.
         /// </summary>
         public event GetMemberList2_XmlCompletedEventHandler GetMemberList2_XmlCompleted {
-            add { bx += value; }
-            remove { bx -= value; }
+            add { GetMemberList2_XmlCompletedEvent += value; }
+            remove { GetMemberList2_XmlCompletedEvent -= value; }
         }
 
         public event GetMemberRoleList4JsonCompletedEventHandler GetMemberRoleList4JsonCompleted {
-            add { bz += value; }
-            remove { bz -= value; }
+            add { GetMemberRoleList4JsonCompletedEvent += value; }
+            remove { GetMemberRoleList4JsonCompletedEvent -= value; }
         }
 
         public event GetMemberDepartmentRoleList4JsonCompletedEventHandler GetMemberDepartmentRoleList4JsonCompleted {
-            add { ca += value; }
-            remove { ca -= value; }
+            add { GetMemberDepartmentRoleList4JsonCompletedEvent += value; }
+            remove { GetMemberDepartmentRoleList4JsonCompletedEvent -= value; }
         }
 
         public event GetDepartmentListCompletedEventHandler GetDepartmentListCompleted {
-            add { cb += value; }
-            remove { cb -= value; }
+            add { GetDepartmentListCompletedEvent += value; }
+            remove { GetDepartmentListCompletedEvent -= value; }
         }
 
         public event GetDepartmentList4JsonCompletedEventHandler GetDepartmentList4JsonCompleted {
-            add { cc += value; }
-            remove { cc -= value; }
+            add { GetDepartmentList4JsonCompletedEvent += value; }
+            remove { GetDepartmentList4JsonCompletedEvent -= value; }
         }
 
         public event GetDepartmentList_XmlCompletedEventHandler GetDepartmentList_XmlCompleted {
-            add { cd += value; }
-            remove { cd -= value; }
+            add { GetDepartmentList_XmlCompletedEvent += value; }
+            remove { GetDepartmentList_XmlCompletedEvent -= value; }
         }
 
         public event InsertDepartmentCompletedEventHandler InsertDepartmentCompleted {
-            add { ce += value; }
-            remove { ce -= value; }
+            add { InsertDepartmentCompletedEvent += value; }
+            remove { InsertDepartmentCompletedEvent -= value; }
         }
 
         public event InsertDepartment4JsonCompletedEventHandler InsertDepartment4JsonCompleted {
-            add { cf += value; }
-            remove { cf -= value; }
+            add { InsertDepartment4JsonCompletedEvent += value; }
+            remove { InsertDepartment4JsonCompletedEvent -= value; }
         }
 
         public event UpdateDepartmentCompletedEventHandler UpdateDepartmentCompleted {
-            add { cg += value; }
-            remove { cg -= value; }
+            add { UpdateDepartmentCompletedEvent += value; }
+            remove { UpdateDepartmentCompletedEvent -= value; }
         }
 
         public event UpdateDepartment4JsonCompletedEventHandler UpdateDepartment4JsonCompleted {
-            add { ch += value; }
-            remove { ch -= value; }
+            add { UpdateDepartment4JsonCompletedEvent += value; }
+            remove { UpdateDepartment4JsonCompletedEvent -= value; }
         }
 
         /// <summary>
@@ -132,28 +132,28 @@ namespace Velnera.Common.SCDataWS {
         /// to the update events are not told when a delete or move finishes.
         /// </summary>
         public event DeleteDepartmentCompletedEventHandler DeleteDepartmentCompleted {
-            add { ci += value; }
-            remove { ci -= value; }
+            add { DeleteDepartmentCompletedEvent += value; }
+            remove { DeleteDepartmentCompletedEvent -= value; }
         }
 
         public event MoveDepartmentCompletedEventHandler MoveDepartmentCompleted {
-            add { cj += value; }
-            remove { cj -= value; }
+            add { MoveDepartmentCompletedEvent += value; }
+            remove { MoveDepartmentCompletedEvent -= value; }
         }
 
         public event GetProjectTreeListCompletedEventHandler GetProjectTreeListCompleted {
-            add { ck += value; }
-            remove { ck -= value; }
+            add { GetProjectTreeListCompletedEvent += value; }
+            remove { GetProjectTreeListCompletedEvent -= value; }
         }
 
         public event GetProjectTreeSubListCompletedEventHandler GetProjectTreeSubListCompleted {
-            add { cl += value; }
-            remove { cl -= value; }
+            add { GetProjectTreeSubListCompletedEvent += value; }
+            remove { GetProjectTreeSubListCompletedEvent -= value; }
         }
 
         public event InsertProjectTreeCompletedEventHandler InsertProjectTreeCompleted {
-            add { cm += value; }
-            remove { cm -= value; }
+            add { InsertProjectTreeCompletedEvent += value; }
+            remove { InsertProjectTreeCompletedEvent -= value; }
         }
     }
 }

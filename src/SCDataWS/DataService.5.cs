@@ -18,690 +18,690 @@ namespace Velnera.Common.SCDataWS
         {
             add
             {
-                // The field is read once before the loop. Each failed exchange refreshes handler
+                // The field is read once before the loop. Each failed exchange refreshes current
                 // from the CompareExchange result, so the field is never read again directly.
-                GetProjectTreeBomCurrentVersionCompletedEventHandler handler = this.dn;
-                GetProjectTreeBomCurrentVersionCompletedEventHandler handler2;
+                GetProjectTreeBomCurrentVersionCompletedEventHandler current = this.GetProjectTreeBomCurrentVersionCompletedEvent;
+                GetProjectTreeBomCurrentVersionCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    // Delegate.Combine never changes handler2; it returns a new delegate. Only the
+                    previous = current;
+                    // Delegate.Combine never changes previous; it returns a new delegate. Only the
                     // CompareExchange below makes the change visible to other threads. Combining
                     // with a null field yields just value, so the first subscriber needs no
                     // special case.
-                    GetProjectTreeBomCurrentVersionCompletedEventHandler handler3 = (GetProjectTreeBomCurrentVersionCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomCurrentVersionCompletedEventHandler>(ref this.dn, handler3, handler2);
+                    GetProjectTreeBomCurrentVersionCompletedEventHandler combined = (GetProjectTreeBomCurrentVersionCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomCurrentVersionCompletedEventHandler>(ref this.GetProjectTreeBomCurrentVersionCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectTreeBomCurrentVersionCompletedEventHandler handler = this.dn;
-                GetProjectTreeBomCurrentVersionCompletedEventHandler handler2;
+                GetProjectTreeBomCurrentVersionCompletedEventHandler current = this.GetProjectTreeBomCurrentVersionCompletedEvent;
+                GetProjectTreeBomCurrentVersionCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
+                    previous = current;
                     // Delegate.Remove returns the list unchanged when value is not subscribed, so
                     // removing a handler that was never added is harmless. Removing the last
                     // handler yields null, which leaves the event with no subscribers.
-                    GetProjectTreeBomCurrentVersionCompletedEventHandler handler3 = (GetProjectTreeBomCurrentVersionCompletedEventHandler)System.Delegate.Remove(handler2, value);
+                    GetProjectTreeBomCurrentVersionCompletedEventHandler remaining = (GetProjectTreeBomCurrentVersionCompletedEventHandler)System.Delegate.Remove(previous, value);
                     // CompareExchange returns whatever the field held at the moment of the
-                    // exchange. That value equals handler2 only when no other thread wrote the
+                    // exchange. That value equals previous only when no other thread wrote the
                     // field first.
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomCurrentVersionCompletedEventHandler>(ref this.dn, handler3, handler2);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomCurrentVersionCompletedEventHandler>(ref this.GetProjectTreeBomCurrentVersionCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field dp.
+        /// Same pattern as the event above, on field GetProjectPurchasePlanCompletedEvent.
         /// </summary>
         public event GetProjectPurchasePlanCompletedEventHandler GetProjectPurchasePlanCompleted
         {
             add
             {
-                GetProjectPurchasePlanCompletedEventHandler handler = this.dp;
-                GetProjectPurchasePlanCompletedEventHandler handler2;
+                GetProjectPurchasePlanCompletedEventHandler current = this.GetProjectPurchasePlanCompletedEvent;
+                GetProjectPurchasePlanCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectPurchasePlanCompletedEventHandler handler3 = (GetProjectPurchasePlanCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectPurchasePlanCompletedEventHandler>(ref this.dp, handler3, handler2);
+                    previous = current;
+                    GetProjectPurchasePlanCompletedEventHandler combined = (GetProjectPurchasePlanCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectPurchasePlanCompletedEventHandler>(ref this.GetProjectPurchasePlanCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectPurchasePlanCompletedEventHandler handler = this.dp;
-                GetProjectPurchasePlanCompletedEventHandler handler2;
+                GetProjectPurchasePlanCompletedEventHandler current = this.GetProjectPurchasePlanCompletedEvent;
+                GetProjectPurchasePlanCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectPurchasePlanCompletedEventHandler handler3 = (GetProjectPurchasePlanCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectPurchasePlanCompletedEventHandler>(ref this.dp, handler3, handler2);
+                    previous = current;
+                    GetProjectPurchasePlanCompletedEventHandler remaining = (GetProjectPurchasePlanCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectPurchasePlanCompletedEventHandler>(ref this.GetProjectPurchasePlanCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field dq.
+        /// Same pattern as the event above, on field GetProjectTreeBomListLatestVersionCompletedEvent.
         /// </summary>
         public event GetProjectTreeBomListLatestVersionCompletedEventHandler GetProjectTreeBomListLatestVersionCompleted
         {
             add
             {
-                GetProjectTreeBomListLatestVersionCompletedEventHandler handler = this.dq;
-                GetProjectTreeBomListLatestVersionCompletedEventHandler handler2;
+                GetProjectTreeBomListLatestVersionCompletedEventHandler current = this.GetProjectTreeBomListLatestVersionCompletedEvent;
+                GetProjectTreeBomListLatestVersionCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeBomListLatestVersionCompletedEventHandler handler3 = (GetProjectTreeBomListLatestVersionCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListLatestVersionCompletedEventHandler>(ref this.dq, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeBomListLatestVersionCompletedEventHandler combined = (GetProjectTreeBomListLatestVersionCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListLatestVersionCompletedEventHandler>(ref this.GetProjectTreeBomListLatestVersionCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectTreeBomListLatestVersionCompletedEventHandler handler = this.dq;
-                GetProjectTreeBomListLatestVersionCompletedEventHandler handler2;
+                GetProjectTreeBomListLatestVersionCompletedEventHandler current = this.GetProjectTreeBomListLatestVersionCompletedEvent;
+                GetProjectTreeBomListLatestVersionCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeBomListLatestVersionCompletedEventHandler handler3 = (GetProjectTreeBomListLatestVersionCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListLatestVersionCompletedEventHandler>(ref this.dq, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeBomListLatestVersionCompletedEventHandler remaining = (GetProjectTreeBomListLatestVersionCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListLatestVersionCompletedEventHandler>(ref this.GetProjectTreeBomListLatestVersionCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field dr.
+        /// Same pattern as the event above, on field GetProjectTreeBomListAllVersionCompletedEvent.
         /// </summary>
         public event GetProjectTreeBomListAllVersionCompletedEventHandler GetProjectTreeBomListAllVersionCompleted
         {
             add
             {
-                GetProjectTreeBomListAllVersionCompletedEventHandler handler = this.dr;
-                GetProjectTreeBomListAllVersionCompletedEventHandler handler2;
+                GetProjectTreeBomListAllVersionCompletedEventHandler current = this.GetProjectTreeBomListAllVersionCompletedEvent;
+                GetProjectTreeBomListAllVersionCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeBomListAllVersionCompletedEventHandler handler3 = (GetProjectTreeBomListAllVersionCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListAllVersionCompletedEventHandler>(ref this.dr, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeBomListAllVersionCompletedEventHandler combined = (GetProjectTreeBomListAllVersionCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListAllVersionCompletedEventHandler>(ref this.GetProjectTreeBomListAllVersionCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectTreeBomListAllVersionCompletedEventHandler handler = this.dr;
-                GetProjectTreeBomListAllVersionCompletedEventHandler handler2;
+                GetProjectTreeBomListAllVersionCompletedEventHandler current = this.GetProjectTreeBomListAllVersionCompletedEvent;
+                GetProjectTreeBomListAllVersionCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeBomListAllVersionCompletedEventHandler handler3 = (GetProjectTreeBomListAllVersionCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListAllVersionCompletedEventHandler>(ref this.dr, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeBomListAllVersionCompletedEventHandler remaining = (GetProjectTreeBomListAllVersionCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListAllVersionCompletedEventHandler>(ref this.GetProjectTreeBomListAllVersionCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field du.
+        /// Same pattern as the event above, on field GetProjectTreeBomListLastVersionBySourceCompletedEvent.
         /// </summary>
         public event GetProjectTreeBomListLastVersionBySourceCompletedEventHandler GetProjectTreeBomListLastVersionBySourceCompleted
         {
             add
             {
-                GetProjectTreeBomListLastVersionBySourceCompletedEventHandler handler = this.du;
-                GetProjectTreeBomListLastVersionBySourceCompletedEventHandler handler2;
+                GetProjectTreeBomListLastVersionBySourceCompletedEventHandler current = this.GetProjectTreeBomListLastVersionBySourceCompletedEvent;
+                GetProjectTreeBomListLastVersionBySourceCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeBomListLastVersionBySourceCompletedEventHandler handler3 = (GetProjectTreeBomListLastVersionBySourceCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListLastVersionBySourceCompletedEventHandler>(ref this.du, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeBomListLastVersionBySourceCompletedEventHandler combined = (GetProjectTreeBomListLastVersionBySourceCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListLastVersionBySourceCompletedEventHandler>(ref this.GetProjectTreeBomListLastVersionBySourceCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectTreeBomListLastVersionBySourceCompletedEventHandler handler = this.du;
-                GetProjectTreeBomListLastVersionBySourceCompletedEventHandler handler2;
+                GetProjectTreeBomListLastVersionBySourceCompletedEventHandler current = this.GetProjectTreeBomListLastVersionBySourceCompletedEvent;
+                GetProjectTreeBomListLastVersionBySourceCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeBomListLastVersionBySourceCompletedEventHandler handler3 = (GetProjectTreeBomListLastVersionBySourceCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListLastVersionBySourceCompletedEventHandler>(ref this.du, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeBomListLastVersionBySourceCompletedEventHandler remaining = (GetProjectTreeBomListLastVersionBySourceCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListLastVersionBySourceCompletedEventHandler>(ref this.GetProjectTreeBomListLastVersionBySourceCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field dv.
+        /// Same pattern as the event above, on field GetProjectTreeBomListCurrentBySourceCompletedEvent.
         /// </summary>
         public event GetProjectTreeBomListCurrentBySourceCompletedEventHandler GetProjectTreeBomListCurrentBySourceCompleted
         {
             add
             {
-                GetProjectTreeBomListCurrentBySourceCompletedEventHandler handler = this.dv;
-                GetProjectTreeBomListCurrentBySourceCompletedEventHandler handler2;
+                GetProjectTreeBomListCurrentBySourceCompletedEventHandler current = this.GetProjectTreeBomListCurrentBySourceCompletedEvent;
+                GetProjectTreeBomListCurrentBySourceCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeBomListCurrentBySourceCompletedEventHandler handler3 = (GetProjectTreeBomListCurrentBySourceCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListCurrentBySourceCompletedEventHandler>(ref this.dv, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeBomListCurrentBySourceCompletedEventHandler combined = (GetProjectTreeBomListCurrentBySourceCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListCurrentBySourceCompletedEventHandler>(ref this.GetProjectTreeBomListCurrentBySourceCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectTreeBomListCurrentBySourceCompletedEventHandler handler = this.dv;
-                GetProjectTreeBomListCurrentBySourceCompletedEventHandler handler2;
+                GetProjectTreeBomListCurrentBySourceCompletedEventHandler current = this.GetProjectTreeBomListCurrentBySourceCompletedEvent;
+                GetProjectTreeBomListCurrentBySourceCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeBomListCurrentBySourceCompletedEventHandler handler3 = (GetProjectTreeBomListCurrentBySourceCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListCurrentBySourceCompletedEventHandler>(ref this.dv, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeBomListCurrentBySourceCompletedEventHandler remaining = (GetProjectTreeBomListCurrentBySourceCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListCurrentBySourceCompletedEventHandler>(ref this.GetProjectTreeBomListCurrentBySourceCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field dw.
+        /// Same pattern as the event above, on field GetProjectTreeLatestVersionSubmitFromCompletedEvent.
         /// </summary>
         public event GetProjectTreeLatestVersionSubmitFromCompletedEventHandler GetProjectTreeLatestVersionSubmitFromCompleted
         {
             add
             {
-                GetProjectTreeLatestVersionSubmitFromCompletedEventHandler handler = this.dw;
-                GetProjectTreeLatestVersionSubmitFromCompletedEventHandler handler2;
+                GetProjectTreeLatestVersionSubmitFromCompletedEventHandler current = this.GetProjectTreeLatestVersionSubmitFromCompletedEvent;
+                GetProjectTreeLatestVersionSubmitFromCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeLatestVersionSubmitFromCompletedEventHandler handler3 = (GetProjectTreeLatestVersionSubmitFromCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeLatestVersionSubmitFromCompletedEventHandler>(ref this.dw, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeLatestVersionSubmitFromCompletedEventHandler combined = (GetProjectTreeLatestVersionSubmitFromCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeLatestVersionSubmitFromCompletedEventHandler>(ref this.GetProjectTreeLatestVersionSubmitFromCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectTreeLatestVersionSubmitFromCompletedEventHandler handler = this.dw;
-                GetProjectTreeLatestVersionSubmitFromCompletedEventHandler handler2;
+                GetProjectTreeLatestVersionSubmitFromCompletedEventHandler current = this.GetProjectTreeLatestVersionSubmitFromCompletedEvent;
+                GetProjectTreeLatestVersionSubmitFromCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeLatestVersionSubmitFromCompletedEventHandler handler3 = (GetProjectTreeLatestVersionSubmitFromCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeLatestVersionSubmitFromCompletedEventHandler>(ref this.dw, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeLatestVersionSubmitFromCompletedEventHandler remaining = (GetProjectTreeLatestVersionSubmitFromCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeLatestVersionSubmitFromCompletedEventHandler>(ref this.GetProjectTreeLatestVersionSubmitFromCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field dx.
+        /// Same pattern as the event above, on field GetProjectTreeBomListAllVersionWithoutXMLCompletedEvent.
         /// </summary>
         public event GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler GetProjectTreeBomListAllVersionWithoutXMLCompleted
         {
             add
             {
-                GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler handler = this.dx;
-                GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler handler2;
+                GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler current = this.GetProjectTreeBomListAllVersionWithoutXMLCompletedEvent;
+                GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler handler3 = (GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler>(ref this.dx, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler combined = (GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler>(ref this.GetProjectTreeBomListAllVersionWithoutXMLCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler handler = this.dx;
-                GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler handler2;
+                GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler current = this.GetProjectTreeBomListAllVersionWithoutXMLCompletedEvent;
+                GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler handler3 = (GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler>(ref this.dx, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler remaining = (GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler>(ref this.GetProjectTreeBomListAllVersionWithoutXMLCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field dy.
+        /// Same pattern as the event above, on field GetProjectTreeVersionCountCompletedEvent.
         /// </summary>
         public event GetProjectTreeVersionCountCompletedEventHandler GetProjectTreeVersionCountCompleted
         {
             add
             {
-                GetProjectTreeVersionCountCompletedEventHandler handler = this.dy;
-                GetProjectTreeVersionCountCompletedEventHandler handler2;
+                GetProjectTreeVersionCountCompletedEventHandler current = this.GetProjectTreeVersionCountCompletedEvent;
+                GetProjectTreeVersionCountCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeVersionCountCompletedEventHandler handler3 = (GetProjectTreeVersionCountCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeVersionCountCompletedEventHandler>(ref this.dy, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeVersionCountCompletedEventHandler combined = (GetProjectTreeVersionCountCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeVersionCountCompletedEventHandler>(ref this.GetProjectTreeVersionCountCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectTreeVersionCountCompletedEventHandler handler = this.dy;
-                GetProjectTreeVersionCountCompletedEventHandler handler2;
+                GetProjectTreeVersionCountCompletedEventHandler current = this.GetProjectTreeVersionCountCompletedEvent;
+                GetProjectTreeVersionCountCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeVersionCountCompletedEventHandler handler3 = (GetProjectTreeVersionCountCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeVersionCountCompletedEventHandler>(ref this.dy, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeVersionCountCompletedEventHandler remaining = (GetProjectTreeVersionCountCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeVersionCountCompletedEventHandler>(ref this.GetProjectTreeVersionCountCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field dz.
+        /// Same pattern as the event above, on field GetProjectTreeListMemberCompletedEvent.
         /// </summary>
         public event GetProjectTreeListMemberCompletedEventHandler GetProjectTreeListMemberCompleted
         {
             add
             {
-                GetProjectTreeListMemberCompletedEventHandler handler = this.dz;
-                GetProjectTreeListMemberCompletedEventHandler handler2;
+                GetProjectTreeListMemberCompletedEventHandler current = this.GetProjectTreeListMemberCompletedEvent;
+                GetProjectTreeListMemberCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeListMemberCompletedEventHandler handler3 = (GetProjectTreeListMemberCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeListMemberCompletedEventHandler>(ref this.dz, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeListMemberCompletedEventHandler combined = (GetProjectTreeListMemberCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeListMemberCompletedEventHandler>(ref this.GetProjectTreeListMemberCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectTreeListMemberCompletedEventHandler handler = this.dz;
-                GetProjectTreeListMemberCompletedEventHandler handler2;
+                GetProjectTreeListMemberCompletedEventHandler current = this.GetProjectTreeListMemberCompletedEvent;
+                GetProjectTreeListMemberCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectTreeListMemberCompletedEventHandler handler3 = (GetProjectTreeListMemberCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectTreeListMemberCompletedEventHandler>(ref this.dz, handler3, handler2);
+                    previous = current;
+                    GetProjectTreeListMemberCompletedEventHandler remaining = (GetProjectTreeListMemberCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectTreeListMemberCompletedEventHandler>(ref this.GetProjectTreeListMemberCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field ea.
+        /// Same pattern as the event above, on field SetProjectTreeVersionCurrentCompletedEvent.
         /// </summary>
         public event SetProjectTreeVersionCurrentCompletedEventHandler SetProjectTreeVersionCurrentCompleted
         {
             add
             {
-                SetProjectTreeVersionCurrentCompletedEventHandler handler = this.ea;
-                SetProjectTreeVersionCurrentCompletedEventHandler handler2;
+                SetProjectTreeVersionCurrentCompletedEventHandler current = this.SetProjectTreeVersionCurrentCompletedEvent;
+                SetProjectTreeVersionCurrentCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    SetProjectTreeVersionCurrentCompletedEventHandler handler3 = (SetProjectTreeVersionCurrentCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionCurrentCompletedEventHandler>(ref this.ea, handler3, handler2);
+                    previous = current;
+                    SetProjectTreeVersionCurrentCompletedEventHandler combined = (SetProjectTreeVersionCurrentCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionCurrentCompletedEventHandler>(ref this.SetProjectTreeVersionCurrentCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                SetProjectTreeVersionCurrentCompletedEventHandler handler = this.ea;
-                SetProjectTreeVersionCurrentCompletedEventHandler handler2;
+                SetProjectTreeVersionCurrentCompletedEventHandler current = this.SetProjectTreeVersionCurrentCompletedEvent;
+                SetProjectTreeVersionCurrentCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    SetProjectTreeVersionCurrentCompletedEventHandler handler3 = (SetProjectTreeVersionCurrentCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionCurrentCompletedEventHandler>(ref this.ea, handler3, handler2);
+                    previous = current;
+                    SetProjectTreeVersionCurrentCompletedEventHandler remaining = (SetProjectTreeVersionCurrentCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionCurrentCompletedEventHandler>(ref this.SetProjectTreeVersionCurrentCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field eb.
+        /// Same pattern as the event above, on field SetProjectTreeVersionSubCurrentCompletedEvent.
         /// </summary>
         public event SetProjectTreeVersionSubCurrentCompletedEventHandler SetProjectTreeVersionSubCurrentCompleted
         {
             add
             {
-                SetProjectTreeVersionSubCurrentCompletedEventHandler handler = this.eb;
-                SetProjectTreeVersionSubCurrentCompletedEventHandler handler2;
+                SetProjectTreeVersionSubCurrentCompletedEventHandler current = this.SetProjectTreeVersionSubCurrentCompletedEvent;
+                SetProjectTreeVersionSubCurrentCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    SetProjectTreeVersionSubCurrentCompletedEventHandler handler3 = (SetProjectTreeVersionSubCurrentCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionSubCurrentCompletedEventHandler>(ref this.eb, handler3, handler2);
+                    previous = current;
+                    SetProjectTreeVersionSubCurrentCompletedEventHandler combined = (SetProjectTreeVersionSubCurrentCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionSubCurrentCompletedEventHandler>(ref this.SetProjectTreeVersionSubCurrentCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                SetProjectTreeVersionSubCurrentCompletedEventHandler handler = this.eb;
-                SetProjectTreeVersionSubCurrentCompletedEventHandler handler2;
+                SetProjectTreeVersionSubCurrentCompletedEventHandler current = this.SetProjectTreeVersionSubCurrentCompletedEvent;
+                SetProjectTreeVersionSubCurrentCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    SetProjectTreeVersionSubCurrentCompletedEventHandler handler3 = (SetProjectTreeVersionSubCurrentCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionSubCurrentCompletedEventHandler>(ref this.eb, handler3, handler2);
+                    previous = current;
+                    SetProjectTreeVersionSubCurrentCompletedEventHandler remaining = (SetProjectTreeVersionSubCurrentCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionSubCurrentCompletedEventHandler>(ref this.SetProjectTreeVersionSubCurrentCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field ec.
+        /// Same pattern as the event above, on field SetProjectTreeVersionApprovedCompletedEvent.
         /// </summary>
         public event SetProjectTreeVersionApprovedCompletedEventHandler SetProjectTreeVersionApprovedCompleted
         {
             add
             {
-                SetProjectTreeVersionApprovedCompletedEventHandler handler = this.ec;
-                SetProjectTreeVersionApprovedCompletedEventHandler handler2;
+                SetProjectTreeVersionApprovedCompletedEventHandler current = this.SetProjectTreeVersionApprovedCompletedEvent;
+                SetProjectTreeVersionApprovedCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    SetProjectTreeVersionApprovedCompletedEventHandler handler3 = (SetProjectTreeVersionApprovedCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionApprovedCompletedEventHandler>(ref this.ec, handler3, handler2);
+                    previous = current;
+                    SetProjectTreeVersionApprovedCompletedEventHandler combined = (SetProjectTreeVersionApprovedCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionApprovedCompletedEventHandler>(ref this.SetProjectTreeVersionApprovedCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                SetProjectTreeVersionApprovedCompletedEventHandler handler = this.ec;
-                SetProjectTreeVersionApprovedCompletedEventHandler handler2;
+                SetProjectTreeVersionApprovedCompletedEventHandler current = this.SetProjectTreeVersionApprovedCompletedEvent;
+                SetProjectTreeVersionApprovedCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    SetProjectTreeVersionApprovedCompletedEventHandler handler3 = (SetProjectTreeVersionApprovedCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionApprovedCompletedEventHandler>(ref this.ec, handler3, handler2);
+                    previous = current;
+                    SetProjectTreeVersionApprovedCompletedEventHandler remaining = (SetProjectTreeVersionApprovedCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<SetProjectTreeVersionApprovedCompletedEventHandler>(ref this.SetProjectTreeVersionApprovedCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field ed.
+        /// Same pattern as the event above, on field InsertBomsDataSetCompletedEvent.
         /// </summary>
         public event InsertBomsDataSetCompletedEventHandler InsertBomsDataSetCompleted
         {
             add
             {
-                InsertBomsDataSetCompletedEventHandler handler = this.ed;
-                InsertBomsDataSetCompletedEventHandler handler2;
+                InsertBomsDataSetCompletedEventHandler current = this.InsertBomsDataSetCompletedEvent;
+                InsertBomsDataSetCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    InsertBomsDataSetCompletedEventHandler handler3 = (InsertBomsDataSetCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<InsertBomsDataSetCompletedEventHandler>(ref this.ed, handler3, handler2);
+                    previous = current;
+                    InsertBomsDataSetCompletedEventHandler combined = (InsertBomsDataSetCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<InsertBomsDataSetCompletedEventHandler>(ref this.InsertBomsDataSetCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                InsertBomsDataSetCompletedEventHandler handler = this.ed;
-                InsertBomsDataSetCompletedEventHandler handler2;
+                InsertBomsDataSetCompletedEventHandler current = this.InsertBomsDataSetCompletedEvent;
+                InsertBomsDataSetCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    InsertBomsDataSetCompletedEventHandler handler3 = (InsertBomsDataSetCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<InsertBomsDataSetCompletedEventHandler>(ref this.ed, handler3, handler2);
+                    previous = current;
+                    InsertBomsDataSetCompletedEventHandler remaining = (InsertBomsDataSetCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<InsertBomsDataSetCompletedEventHandler>(ref this.InsertBomsDataSetCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field ee.
+        /// Same pattern as the event above, on field InsertBomsDataSet2CompletedEvent.
         /// </summary>
         public event InsertBomsDataSet2CompletedEventHandler InsertBomsDataSet2Completed
         {
             add
             {
-                InsertBomsDataSet2CompletedEventHandler handler = this.ee;
-                InsertBomsDataSet2CompletedEventHandler handler2;
+                InsertBomsDataSet2CompletedEventHandler current = this.InsertBomsDataSet2CompletedEvent;
+                InsertBomsDataSet2CompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    InsertBomsDataSet2CompletedEventHandler handler3 = (InsertBomsDataSet2CompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<InsertBomsDataSet2CompletedEventHandler>(ref this.ee, handler3, handler2);
+                    previous = current;
+                    InsertBomsDataSet2CompletedEventHandler combined = (InsertBomsDataSet2CompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<InsertBomsDataSet2CompletedEventHandler>(ref this.InsertBomsDataSet2CompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                InsertBomsDataSet2CompletedEventHandler handler = this.ee;
-                InsertBomsDataSet2CompletedEventHandler handler2;
+                InsertBomsDataSet2CompletedEventHandler current = this.InsertBomsDataSet2CompletedEvent;
+                InsertBomsDataSet2CompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    InsertBomsDataSet2CompletedEventHandler handler3 = (InsertBomsDataSet2CompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<InsertBomsDataSet2CompletedEventHandler>(ref this.ee, handler3, handler2);
+                    previous = current;
+                    InsertBomsDataSet2CompletedEventHandler remaining = (InsertBomsDataSet2CompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<InsertBomsDataSet2CompletedEventHandler>(ref this.InsertBomsDataSet2CompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field ef.
+        /// Same pattern as the event above, on field ImportBomsCompletedEvent.
         /// </summary>
         public event ImportBomsCompletedEventHandler ImportBomsCompleted
         {
             add
             {
-                ImportBomsCompletedEventHandler handler = this.ef;
-                ImportBomsCompletedEventHandler handler2;
+                ImportBomsCompletedEventHandler current = this.ImportBomsCompletedEvent;
+                ImportBomsCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    ImportBomsCompletedEventHandler handler3 = (ImportBomsCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<ImportBomsCompletedEventHandler>(ref this.ef, handler3, handler2);
+                    previous = current;
+                    ImportBomsCompletedEventHandler combined = (ImportBomsCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<ImportBomsCompletedEventHandler>(ref this.ImportBomsCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                ImportBomsCompletedEventHandler handler = this.ef;
-                ImportBomsCompletedEventHandler handler2;
+                ImportBomsCompletedEventHandler current = this.ImportBomsCompletedEvent;
+                ImportBomsCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    ImportBomsCompletedEventHandler handler3 = (ImportBomsCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<ImportBomsCompletedEventHandler>(ref this.ef, handler3, handler2);
+                    previous = current;
+                    ImportBomsCompletedEventHandler remaining = (ImportBomsCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<ImportBomsCompletedEventHandler>(ref this.ImportBomsCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field eg.
+        /// Same pattern as the event above, on field ImportBoms2CompletedEvent.
         /// </summary>
         public event ImportBoms2CompletedEventHandler ImportBoms2Completed
         {
             add
             {
-                ImportBoms2CompletedEventHandler handler = this.eg;
-                ImportBoms2CompletedEventHandler handler2;
+                ImportBoms2CompletedEventHandler current = this.ImportBoms2CompletedEvent;
+                ImportBoms2CompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    ImportBoms2CompletedEventHandler handler3 = (ImportBoms2CompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<ImportBoms2CompletedEventHandler>(ref this.eg, handler3, handler2);
+                    previous = current;
+                    ImportBoms2CompletedEventHandler combined = (ImportBoms2CompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<ImportBoms2CompletedEventHandler>(ref this.ImportBoms2CompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                ImportBoms2CompletedEventHandler handler = this.eg;
-                ImportBoms2CompletedEventHandler handler2;
+                ImportBoms2CompletedEventHandler current = this.ImportBoms2CompletedEvent;
+                ImportBoms2CompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    ImportBoms2CompletedEventHandler handler3 = (ImportBoms2CompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<ImportBoms2CompletedEventHandler>(ref this.eg, handler3, handler2);
+                    previous = current;
+                    ImportBoms2CompletedEventHandler remaining = (ImportBoms2CompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<ImportBoms2CompletedEventHandler>(ref this.ImportBoms2CompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field eh.
+        /// Same pattern as the event above, on field GetProjectMemberListCompletedEvent.
         /// </summary>
         public event GetProjectMemberListCompletedEventHandler GetProjectMemberListCompleted
         {
             add
             {
-                GetProjectMemberListCompletedEventHandler handler = this.eh;
-                GetProjectMemberListCompletedEventHandler handler2;
+                GetProjectMemberListCompletedEventHandler current = this.GetProjectMemberListCompletedEvent;
+                GetProjectMemberListCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectMemberListCompletedEventHandler handler3 = (GetProjectMemberListCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectMemberListCompletedEventHandler>(ref this.eh, handler3, handler2);
+                    previous = current;
+                    GetProjectMemberListCompletedEventHandler combined = (GetProjectMemberListCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectMemberListCompletedEventHandler>(ref this.GetProjectMemberListCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                GetProjectMemberListCompletedEventHandler handler = this.eh;
-                GetProjectMemberListCompletedEventHandler handler2;
+                GetProjectMemberListCompletedEventHandler current = this.GetProjectMemberListCompletedEvent;
+                GetProjectMemberListCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    GetProjectMemberListCompletedEventHandler handler3 = (GetProjectMemberListCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<GetProjectMemberListCompletedEventHandler>(ref this.eh, handler3, handler2);
+                    previous = current;
+                    GetProjectMemberListCompletedEventHandler remaining = (GetProjectMemberListCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetProjectMemberListCompletedEventHandler>(ref this.GetProjectMemberListCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field ei.
+        /// Same pattern as the event above, on field InsertProjectMemberCompletedEvent.
         /// </summary>
         public event InsertProjectMemberCompletedEventHandler InsertProjectMemberCompleted
         {
             add
             {
-                InsertProjectMemberCompletedEventHandler handler = this.ei;
-                InsertProjectMemberCompletedEventHandler handler2;
+                InsertProjectMemberCompletedEventHandler current = this.InsertProjectMemberCompletedEvent;
+                InsertProjectMemberCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    InsertProjectMemberCompletedEventHandler handler3 = (InsertProjectMemberCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<InsertProjectMemberCompletedEventHandler>(ref this.ei, handler3, handler2);
+                    previous = current;
+                    InsertProjectMemberCompletedEventHandler combined = (InsertProjectMemberCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<InsertProjectMemberCompletedEventHandler>(ref this.InsertProjectMemberCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                InsertProjectMemberCompletedEventHandler handler = this.ei;
-                InsertProjectMemberCompletedEventHandler handler2;
+                InsertProjectMemberCompletedEventHandler current = this.InsertProjectMemberCompletedEvent;
+                InsertProjectMemberCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    InsertProjectMemberCompletedEventHandler handler3 = (InsertProjectMemberCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<InsertProjectMemberCompletedEventHandler>(ref this.ei, handler3, handler2);
+                    previous = current;
+                    InsertProjectMemberCompletedEventHandler remaining = (InsertProjectMemberCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<InsertProjectMemberCompletedEventHandler>(ref this.InsertProjectMemberCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field ej.
+        /// Same pattern as the event above, on field InsertProjectMember2CompletedEvent.
         /// </summary>
         public event InsertProjectMember2CompletedEventHandler InsertProjectMember2Completed
         {
             add
             {
-                InsertProjectMember2CompletedEventHandler handler = this.ej;
-                InsertProjectMember2CompletedEventHandler handler2;
+                InsertProjectMember2CompletedEventHandler current = this.InsertProjectMember2CompletedEvent;
+                InsertProjectMember2CompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    InsertProjectMember2CompletedEventHandler handler3 = (InsertProjectMember2CompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<InsertProjectMember2CompletedEventHandler>(ref this.ej, handler3, handler2);
+                    previous = current;
+                    InsertProjectMember2CompletedEventHandler combined = (InsertProjectMember2CompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<InsertProjectMember2CompletedEventHandler>(ref this.InsertProjectMember2CompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                InsertProjectMember2CompletedEventHandler handler = this.ej;
-                InsertProjectMember2CompletedEventHandler handler2;
+                InsertProjectMember2CompletedEventHandler current = this.InsertProjectMember2CompletedEvent;
+                InsertProjectMember2CompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    InsertProjectMember2CompletedEventHandler handler3 = (InsertProjectMember2CompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<InsertProjectMember2CompletedEventHandler>(ref this.ej, handler3, handler2);
+                    previous = current;
+                    InsertProjectMember2CompletedEventHandler remaining = (InsertProjectMember2CompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<InsertProjectMember2CompletedEventHandler>(ref this.InsertProjectMember2CompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field ek.
+        /// Same pattern as the event above, on field DeleteProjectMemberCompletedEvent.
         /// </summary>
         public event DeleteProjectMemberCompletedEventHandler DeleteProjectMemberCompleted
         {
             add
             {
-                DeleteProjectMemberCompletedEventHandler handler = this.ek;
-                DeleteProjectMemberCompletedEventHandler handler2;
+                DeleteProjectMemberCompletedEventHandler current = this.DeleteProjectMemberCompletedEvent;
+                DeleteProjectMemberCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    DeleteProjectMemberCompletedEventHandler handler3 = (DeleteProjectMemberCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<DeleteProjectMemberCompletedEventHandler>(ref this.ek, handler3, handler2);
+                    previous = current;
+                    DeleteProjectMemberCompletedEventHandler combined = (DeleteProjectMemberCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<DeleteProjectMemberCompletedEventHandler>(ref this.DeleteProjectMemberCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                DeleteProjectMemberCompletedEventHandler handler = this.ek;
-                DeleteProjectMemberCompletedEventHandler handler2;
+                DeleteProjectMemberCompletedEventHandler current = this.DeleteProjectMemberCompletedEvent;
+                DeleteProjectMemberCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    DeleteProjectMemberCompletedEventHandler handler3 = (DeleteProjectMemberCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<DeleteProjectMemberCompletedEventHandler>(ref this.ek, handler3, handler2);
+                    previous = current;
+                    DeleteProjectMemberCompletedEventHandler remaining = (DeleteProjectMemberCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<DeleteProjectMemberCompletedEventHandler>(ref this.DeleteProjectMemberCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 
         /// <summary>
-        /// Same pattern as the event above, on field el.
+        /// Same pattern as the event above, on field InsertPurchasePlanDataSetCompletedEvent.
         /// </summary>
         public event InsertPurchasePlanDataSetCompletedEventHandler InsertPurchasePlanDataSetCompleted
         {
             add
             {
-                InsertPurchasePlanDataSetCompletedEventHandler handler = this.el;
-                InsertPurchasePlanDataSetCompletedEventHandler handler2;
+                InsertPurchasePlanDataSetCompletedEventHandler current = this.InsertPurchasePlanDataSetCompletedEvent;
+                InsertPurchasePlanDataSetCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    InsertPurchasePlanDataSetCompletedEventHandler handler3 = (InsertPurchasePlanDataSetCompletedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<InsertPurchasePlanDataSetCompletedEventHandler>(ref this.el, handler3, handler2);
+                    previous = current;
+                    InsertPurchasePlanDataSetCompletedEventHandler combined = (InsertPurchasePlanDataSetCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<InsertPurchasePlanDataSetCompletedEventHandler>(ref this.InsertPurchasePlanDataSetCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                InsertPurchasePlanDataSetCompletedEventHandler handler = this.el;
-                InsertPurchasePlanDataSetCompletedEventHandler handler2;
+                InsertPurchasePlanDataSetCompletedEventHandler current = this.InsertPurchasePlanDataSetCompletedEvent;
+                InsertPurchasePlanDataSetCompletedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    InsertPurchasePlanDataSetCompletedEventHandler handler3 = (InsertPurchasePlanDataSetCompletedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<InsertPurchasePlanDataSetCompletedEventHandler>(ref this.el, handler3, handler2);
+                    previous = current;
+                    InsertPurchasePlanDataSetCompletedEventHandler remaining = (InsertPurchasePlanDataSetCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<InsertPurchasePlanDataSetCompletedEventHandler>(ref this.InsertPurchasePlanDataSetCompletedEvent, remaining, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
 

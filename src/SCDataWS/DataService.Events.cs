@@ -4,151 +4,151 @@ namespace Velnera.Common.SCDataWS {
     
     public partial class DataService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private GetMonthFromSysLogCompletedEventHandler am;
+        private GetMonthFromSysLogCompletedEventHandler GetMonthFromSysLogCompletedEvent;
         
-        private GetDayFromSysLogCompletedEventHandler an;
+        private GetDayFromSysLogCompletedEventHandler GetDayFromSysLogCompletedEvent;
         
-        private GetHourFromSysLogCompletedEventHandler ao;
+        private GetHourFromSysLogCompletedEventHandler GetHourFromSysLogCompletedEvent;
         
-        private GetYearProvinceFromSysLogCompletedEventHandler ap;
+        private GetYearProvinceFromSysLogCompletedEventHandler GetYearProvinceFromSysLogCompletedEvent;
         
-        private GetMonthProvinceFromSysLogCompletedEventHandler aq;
+        private GetMonthProvinceFromSysLogCompletedEventHandler GetMonthProvinceFromSysLogCompletedEvent;
         
-        private GetDayProvinceFromSysLogCompletedEventHandler ar;
+        private GetDayProvinceFromSysLogCompletedEventHandler GetDayProvinceFromSysLogCompletedEvent;
         
-        private UpdateSettingsCompletedEventHandler at;
+        private UpdateSettingsCompletedEventHandler UpdateSettingsCompletedEvent;
         
-        private GetSettingListCompletedEventHandler au;
+        private GetSettingListCompletedEventHandler GetSettingListCompletedEvent;
         
-        private GetProjectsList4JsonCompletedEventHandler av;
+        private GetProjectsList4JsonCompletedEventHandler GetProjectsList4JsonCompletedEvent;
         
-        private GetProjectsList4JsonByqueryCompletedEventHandler aw;
+        private GetProjectsList4JsonByqueryCompletedEventHandler GetProjectsList4JsonByqueryCompletedEvent;
         
-        private GetOneProject4JsonCompletedEventHandler ax;
+        private GetOneProject4JsonCompletedEventHandler GetOneProject4JsonCompletedEvent;
         
-        private GetProjectTreeList4JsonCompletedEventHandler ay;
+        private GetProjectTreeList4JsonCompletedEventHandler GetProjectTreeList4JsonCompletedEvent;
         
-        private GetProjectTreeBomOneAllVersion4JsonCompletedEventHandler az;
+        private GetProjectTreeBomOneAllVersion4JsonCompletedEventHandler GetProjectTreeBomOneAllVersion4JsonCompletedEvent;
         
-        private GetJournalsDetailsList4Project4JsonCompletedEventHandler ba;
+        private GetJournalsDetailsList4Project4JsonCompletedEventHandler GetJournalsDetailsList4Project4JsonCompletedEvent;
         
-        private GetJournalsDetailsListByProjectID4JsonCompletedEventHandler bb;
+        private GetJournalsDetailsListByProjectID4JsonCompletedEventHandler GetJournalsDetailsListByProjectID4JsonCompletedEvent;
         
-        private GetMessageList4JsonCompletedEventHandler bc;
+        private GetMessageList4JsonCompletedEventHandler GetMessageList4JsonCompletedEvent;
         
-        private GetMessageList4JsonByQueryCompletedEventHandler bd;
+        private GetMessageList4JsonByQueryCompletedEventHandler GetMessageList4JsonByQueryCompletedEvent;
         
-        private GetOneMsg4JsonCompletedEventHandler be;
+        private GetOneMsg4JsonCompletedEventHandler GetOneMsg4JsonCompletedEvent;
         
-        private InsertMessage4JsonCompletedEventHandler bf;
+        private InsertMessage4JsonCompletedEventHandler InsertMessage4JsonCompletedEvent;
         
-        private GetLogsList4JsonCompletedEventHandler bg;
+        private GetLogsList4JsonCompletedEventHandler GetLogsList4JsonCompletedEvent;
         
-        private GetLogsList4JsonByQueryCompletedEventHandler bh;
+        private GetLogsList4JsonByQueryCompletedEventHandler GetLogsList4JsonByQueryCompletedEvent;
         
-        private GetMemberList4JsonCompletedEventHandler bi;
+        private GetMemberList4JsonCompletedEventHandler GetMemberList4JsonCompletedEvent;
         
-        private InsertUserInfoCollectCompletedEventHandler bj;
+        private InsertUserInfoCollectCompletedEventHandler InsertUserInfoCollectCompletedEvent;
         
-        private InsertUserInfoCollect4JsonCompletedEventHandler bk;
+        private InsertUserInfoCollect4JsonCompletedEventHandler InsertUserInfoCollect4JsonCompletedEvent;
         
-        private InsertBugInfoCollectCompletedEventHandler bl;
+        private InsertBugInfoCollectCompletedEventHandler InsertBugInfoCollectCompletedEvent;
         
-        private InsertBugInfoCollect4JsonCompletedEventHandler bm;
+        private InsertBugInfoCollect4JsonCompletedEventHandler InsertBugInfoCollect4JsonCompletedEvent;
         
-        private GetMyRealTimeDataCompletedEventHandler bn;
+        private GetMyRealTimeDataCompletedEventHandler GetMyRealTimeDataCompletedEvent;
         
-        private SendMessageCompletedEventHandler bo;
+        private SendMessageCompletedEventHandler SendMessageCompletedEvent;
         
-        private GetMemberList2CompletedEventHandler bp;
+        private GetMemberList2CompletedEventHandler GetMemberList2CompletedEvent;
         
-        private GetMemberListAllCompletedEventHandler bq;
+        private GetMemberListAllCompletedEventHandler GetMemberListAllCompletedEvent;
         
-        private GetMemberListAll4JsonCompletedEventHandler br;
+        private GetMemberListAll4JsonCompletedEventHandler GetMemberListAll4JsonCompletedEvent;
         
-        private GetTenantUsers4JsonCompletedEventHandler bs;
+        private GetTenantUsers4JsonCompletedEventHandler GetTenantUsers4JsonCompletedEvent;
         
-        private GetTreeInfo4JsonCompletedEventHandler bt;
+        private GetTreeInfo4JsonCompletedEventHandler GetTreeInfo4JsonCompletedEvent;
         
-        private GetDepartmentPersonListCompletedEventHandler bu;
+        private GetDepartmentPersonListCompletedEventHandler GetDepartmentPersonListCompletedEvent;
         
-        private GetDepartmentPersonListIDCompletedEventHandler bv;
+        private GetDepartmentPersonListIDCompletedEventHandler GetDepartmentPersonListIDCompletedEvent;
         
-        private GetMemberLockList4JsonCompletedEventHandler bw;
+        private GetMemberLockList4JsonCompletedEventHandler GetMemberLockList4JsonCompletedEvent;
         
-        private GetMemberList2_XmlCompletedEventHandler bx;
+        private GetMemberList2_XmlCompletedEventHandler GetMemberList2_XmlCompletedEvent;
         
-        private GetMemberRoleList4JsonCompletedEventHandler bz;
+        private GetMemberRoleList4JsonCompletedEventHandler GetMemberRoleList4JsonCompletedEvent;
         
-        private GetMemberDepartmentRoleList4JsonCompletedEventHandler ca;
+        private GetMemberDepartmentRoleList4JsonCompletedEventHandler GetMemberDepartmentRoleList4JsonCompletedEvent;
         
-        private GetDepartmentListCompletedEventHandler cb;
+        private GetDepartmentListCompletedEventHandler GetDepartmentListCompletedEvent;
         
-        private GetDepartmentList4JsonCompletedEventHandler cc;
+        private GetDepartmentList4JsonCompletedEventHandler GetDepartmentList4JsonCompletedEvent;
         
-        private GetDepartmentList_XmlCompletedEventHandler cd;
+        private GetDepartmentList_XmlCompletedEventHandler GetDepartmentList_XmlCompletedEvent;
         
-        private InsertDepartmentCompletedEventHandler ce;
+        private InsertDepartmentCompletedEventHandler InsertDepartmentCompletedEvent;
         
-        private InsertDepartment4JsonCompletedEventHandler cf;
+        private InsertDepartment4JsonCompletedEventHandler InsertDepartment4JsonCompletedEvent;
         
-        private UpdateDepartmentCompletedEventHandler cg;
+        private UpdateDepartmentCompletedEventHandler UpdateDepartmentCompletedEvent;
         
-        private UpdateDepartment4JsonCompletedEventHandler ch;
+        private UpdateDepartment4JsonCompletedEventHandler UpdateDepartment4JsonCompletedEvent;
         
-        private DeleteDepartmentCompletedEventHandler ci;
+        private DeleteDepartmentCompletedEventHandler DeleteDepartmentCompletedEvent;
         
-        private MoveDepartmentCompletedEventHandler cj;
+        private MoveDepartmentCompletedEventHandler MoveDepartmentCompletedEvent;
         
-        private GetProjectTreeListCompletedEventHandler ck;
+        private GetProjectTreeListCompletedEventHandler GetProjectTreeListCompletedEvent;
         
-        private GetProjectTreeSubListCompletedEventHandler cl;
+        private GetProjectTreeSubListCompletedEventHandler GetProjectTreeSubListCompletedEvent;
         
-        private InsertProjectTreeCompletedEventHandler cm;
+        private InsertProjectTreeCompletedEventHandler InsertProjectTreeCompletedEvent;
         
-        private GetProjectTreeBomCurrentVersionCompletedEventHandler dn;
+        private GetProjectTreeBomCurrentVersionCompletedEventHandler GetProjectTreeBomCurrentVersionCompletedEvent;
         
-        private GetProjectPurchasePlanCompletedEventHandler dp;
+        private GetProjectPurchasePlanCompletedEventHandler GetProjectPurchasePlanCompletedEvent;
         
-        private GetProjectTreeBomListLatestVersionCompletedEventHandler dq;
+        private GetProjectTreeBomListLatestVersionCompletedEventHandler GetProjectTreeBomListLatestVersionCompletedEvent;
         
-        private GetProjectTreeBomListAllVersionCompletedEventHandler dr;
+        private GetProjectTreeBomListAllVersionCompletedEventHandler GetProjectTreeBomListAllVersionCompletedEvent;
         
-        private GetProjectTreeBomListLastVersionBySourceCompletedEventHandler du;
+        private GetProjectTreeBomListLastVersionBySourceCompletedEventHandler GetProjectTreeBomListLastVersionBySourceCompletedEvent;
         
-        private GetProjectTreeBomListCurrentBySourceCompletedEventHandler dv;
+        private GetProjectTreeBomListCurrentBySourceCompletedEventHandler GetProjectTreeBomListCurrentBySourceCompletedEvent;
         
-        private GetProjectTreeLatestVersionSubmitFromCompletedEventHandler dw;
+        private GetProjectTreeLatestVersionSubmitFromCompletedEventHandler GetProjectTreeLatestVersionSubmitFromCompletedEvent;
         
-        private GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler dx;
+        private GetProjectTreeBomListAllVersionWithoutXMLCompletedEventHandler GetProjectTreeBomListAllVersionWithoutXMLCompletedEvent;
         
-        private GetProjectTreeVersionCountCompletedEventHandler dy;
+        private GetProjectTreeVersionCountCompletedEventHandler GetProjectTreeVersionCountCompletedEvent;
         
-        private GetProjectTreeListMemberCompletedEventHandler dz;
+        private GetProjectTreeListMemberCompletedEventHandler GetProjectTreeListMemberCompletedEvent;
         
-        private SetProjectTreeVersionCurrentCompletedEventHandler ea;
+        private SetProjectTreeVersionCurrentCompletedEventHandler SetProjectTreeVersionCurrentCompletedEvent;
         
-        private SetProjectTreeVersionSubCurrentCompletedEventHandler eb;
+        private SetProjectTreeVersionSubCurrentCompletedEventHandler SetProjectTreeVersionSubCurrentCompletedEvent;
         
-        private SetProjectTreeVersionApprovedCompletedEventHandler ec;
+        private SetProjectTreeVersionApprovedCompletedEventHandler SetProjectTreeVersionApprovedCompletedEvent;
         
-        private InsertBomsDataSetCompletedEventHandler ed;
+        private InsertBomsDataSetCompletedEventHandler InsertBomsDataSetCompletedEvent;
         
-        private InsertBomsDataSet2CompletedEventHandler ee;
+        private InsertBomsDataSet2CompletedEventHandler InsertBomsDataSet2CompletedEvent;
         
-        private ImportBomsCompletedEventHandler ef;
+        private ImportBomsCompletedEventHandler ImportBomsCompletedEvent;
         
-        private ImportBoms2CompletedEventHandler eg;
+        private ImportBoms2CompletedEventHandler ImportBoms2CompletedEvent;
         
-        private GetProjectMemberListCompletedEventHandler eh;
+        private GetProjectMemberListCompletedEventHandler GetProjectMemberListCompletedEvent;
         
-        private InsertProjectMemberCompletedEventHandler ei;
+        private InsertProjectMemberCompletedEventHandler InsertProjectMemberCompletedEvent;
         
-        private InsertProjectMember2CompletedEventHandler ej;
+        private InsertProjectMember2CompletedEventHandler InsertProjectMember2CompletedEvent;
         
-        private DeleteProjectMemberCompletedEventHandler ek;
+        private DeleteProjectMemberCompletedEventHandler DeleteProjectMemberCompletedEvent;
         
-        private InsertPurchasePlanDataSetCompletedEventHandler el;
+        private InsertPurchasePlanDataSetCompletedEventHandler InsertPurchasePlanDataSetCompletedEvent;
     }
     
     public delegate void GetInquirySubmitListCompletedEventHandler(object sender, GetInquirySubmitListCompletedEventArgs e);

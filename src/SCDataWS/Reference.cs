@@ -33,9 +33,9 @@ namespace Velnera.Common.SCDataWS {
         }
         
         private void OnInsertProjectMemberOperationCompleted(object arg) {
-            if ((this.ei != null)) {
+            if ((this.InsertProjectMemberCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ei(this, new InsertProjectMemberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InsertProjectMemberCompletedEvent(this, new InsertProjectMemberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -61,9 +61,9 @@ namespace Velnera.Common.SCDataWS {
         }
         
         private void OnInsertProjectMember2OperationCompleted(object arg) {
-            if ((this.ej != null)) {
+            if ((this.InsertProjectMember2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ej(this, new InsertProjectMember2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InsertProjectMember2CompletedEvent(this, new InsertProjectMember2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -91,9 +91,9 @@ namespace Velnera.Common.SCDataWS {
         }
         
         private void OnDeleteProjectMemberOperationCompleted(object arg) {
-            if ((this.ek != null)) {
+            if ((this.DeleteProjectMemberCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ek(this, new DeleteProjectMemberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteProjectMemberCompletedEvent(this, new DeleteProjectMemberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -119,9 +119,9 @@ namespace Velnera.Common.SCDataWS {
         }
         
         private void OnInsertPurchasePlanDataSetOperationCompleted(object arg) {
-            if ((this.el != null)) {
+            if ((this.InsertPurchasePlanDataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.el(this, new InsertPurchasePlanDataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InsertPurchasePlanDataSetCompletedEvent(this, new InsertPurchasePlanDataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
