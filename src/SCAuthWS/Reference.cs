@@ -688,7 +688,7 @@ namespace Velnera.Common.SCAuthWS {
         
         private System.Nullable<System.DateTime> endTimeField;
         
-        private string loginId;
+        private string loginIdField;
         
         public string OrderName {
             get {
@@ -739,10 +739,10 @@ namespace Velnera.Common.SCAuthWS {
         
         public string LoginId {
             get {
-                return this.loginId;
+                return this.loginIdField;
             }
             set {
-                this.loginId = value;
+                this.loginIdField = value;
             }
         }
     }
