@@ -246,7 +246,7 @@ namespace Velnera.Common.SCDataWS {
         public event DeleteMessageCompletedEventHandler DeleteMessageCompleted {
             add {
                 // The single-message delete and the delete-all operation report their completion
-                // through different events, at 207 and 216.
+                // through different events, DeleteMessageCompleted and DeleteAllMessagesCompleted.
                 this.DeleteMessageCompletedEvent = ((DeleteMessageCompletedEventHandler)(System.Delegate.Combine(this.DeleteMessageCompletedEvent, value)));
             }
             remove {
@@ -361,7 +361,7 @@ namespace Velnera.Common.SCDataWS {
         
         public event DeleteLogsCompletedEventHandler DeleteLogsCompleted {
             add {
-                // DeleteLogs has its own event, separate from DeleteLog at 306, so each needs its
+                // DeleteLogs has its own event, separate from DeleteLogCompleted, so each needs its
                 // own subscription.
                 this.DeleteLogsCompletedEvent = ((DeleteLogsCompletedEventHandler)(System.Delegate.Combine(this.DeleteLogsCompletedEvent, value)));
             }
