@@ -160,11 +160,11 @@ namespace Velnera.Common
 
             // The URL is chosen in order: the app setting, then GlobalDefines.ServerUrl when that
             // is empty. A non-empty URL argument beats both.
-            object o = ConfigurationManager.AppSettings["SuperCenterServerURL"];
-            if (o != null)
+            object objServerURL = ConfigurationManager.AppSettings["SuperCenterServerURL"];
+            if (objServerURL != null)
             {
                 // A full-width colon (：) is swapped for an ASCII colon so the URL can be parsed.
-                mInstance.serverURL = o.ToString().Replace("：", ":");
+                mInstance.serverURL = objServerURL.ToString().Replace("：", ":");
             }
             if (string.IsNullOrEmpty(mInstance.serverURL))
             {
@@ -755,26 +755,26 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult GetMyRealTimeData()
         {
-            string Result = "";
+            string strJson = "";
             try
             {
                 // "-1" means the ticket expired. The reply is otherwise JSON for RealTimeDataDTO.
-                Result = m_WsData.GetMyRealTimeData(m_Ticket, CurrentMemberDTO.F_Member_ID.ToString());
-                if (Result == "-1")
+                strJson = m_WsData.GetMyRealTimeData(m_Ticket, CurrentMemberDTO.F_Member_ID.ToString());
+                if (strJson == "-1")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    Result = m_WsData.GetMyRealTimeData(m_Ticket, CurrentMemberDTO.F_Member_ID.ToString());
-                    if (Result == "-1")
+                    strJson = m_WsData.GetMyRealTimeData(m_Ticket, CurrentMemberDTO.F_Member_ID.ToString());
+                    if (strJson == "-1")
                     {
                         return DataLayerResult.TimeOut;
                     }
                 }
 
-                RealTimeDataDTO RealTimeDataDTO = (RealTimeDataDTO)JsonConvert.DeserializeObject(Result, typeof(RealTimeDataDTO));
+                RealTimeDataDTO RealTimeDataDTO = (RealTimeDataDTO)JsonConvert.DeserializeObject(strJson, typeof(RealTimeDataDTO));
 
                 MyRealTimeDataDTO = RealTimeDataDTO;
 
@@ -885,23 +885,23 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult ImportMembers(DataTable dtMembers)
         {
-            string intResult = "0";
+            string strResult = "0";
             try
             {
                 // "0" triggers one retry after getting a new ticket. Only "1" is success. The raw
                 // reply is put in StrError either way.
-                intResult = m_WsAuth.ImportMembers(m_Ticket, dtMembers, CurrentMemberDTO.F_Tenant_ID.ToString(), CurrentMemberDTO.F_Login_ID);
-                if (intResult == "0")
+                strResult = m_WsAuth.ImportMembers(m_Ticket, dtMembers, CurrentMemberDTO.F_Tenant_ID.ToString(), CurrentMemberDTO.F_Login_ID);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsAuth.ImportMembers(m_Ticket, dtMembers, CurrentMemberDTO.F_Tenant_ID.ToString(), CurrentMemberDTO.F_Login_ID);
-                    if (intResult == "0")
+                    strResult = m_WsAuth.ImportMembers(m_Ticket, dtMembers, CurrentMemberDTO.F_Tenant_ID.ToString(), CurrentMemberDTO.F_Login_ID);
+                    if (strResult == "0")
                     {
-                        StrError = intResult;
+                        StrError = strResult;
                         return DataLayerResult.TimeOut;
                     }
                 }
@@ -910,8 +910,8 @@ namespace Velnera.Common
             {
                 return HandleException(ex);
             }
-            StrError = intResult;
-            if (intResult != "1")
+            StrError = strResult;
+            if (strResult != "1")
             {
                 return DataLayerResult.NoPermissions;
             }
@@ -1082,24 +1082,24 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult DeleteMember(string F_Member_ID)
         {
-            int intInsertResult = 0;
+            int intDeleteResult = 0;
             try
             {
-                intInsertResult = m_WsAuth.DeleteMember(m_Ticket, F_Member_ID);
-                if (intInsertResult == 0)
+                intDeleteResult = m_WsAuth.DeleteMember(m_Ticket, F_Member_ID);
+                if (intDeleteResult == 0)
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intInsertResult = m_WsAuth.DeleteMember(m_Ticket, F_Member_ID);
-                    if (intInsertResult == 0)
+                    intDeleteResult = m_WsAuth.DeleteMember(m_Ticket, F_Member_ID);
+                    if (intDeleteResult == 0)
                     {
                         return DataLayerResult.TimeOut;
                     }
                 }
-                if (intInsertResult != 1)
+                if (intDeleteResult != 1)
                 {
                     return DataLayerResult.NoPermissions;
                 }
@@ -1120,24 +1120,24 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult LockMember(string F_Member_ID, bool locked)
         {
-            int intInsertResult = 0;
+            int intLockResult = 0;
             try
             {
-                intInsertResult = m_WsAuth.LockMember(m_Ticket, F_Member_ID, locked);
-                if (intInsertResult == 0)
+                intLockResult = m_WsAuth.LockMember(m_Ticket, F_Member_ID, locked);
+                if (intLockResult == 0)
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intInsertResult = m_WsAuth.LockMember(m_Ticket, F_Member_ID, locked);
-                    if (intInsertResult == 0)
+                    intLockResult = m_WsAuth.LockMember(m_Ticket, F_Member_ID, locked);
+                    if (intLockResult == 0)
                     {
                         return DataLayerResult.TimeOut;
                     }
                 }
-                if (intInsertResult != 1)
+                if (intLockResult != 1)
                 {
                     return DataLayerResult.NoPermissions;
                 }
@@ -1157,19 +1157,19 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult ChangeMemberInfo(MemberDTO dto)
         {
-            int intInsertResult = 0;
+            int intChangeResult = 0;
             try
             {
-                intInsertResult = m_WsAuth.ChangeMemberInfo(m_Ticket, dto);
-                if (intInsertResult == 0)
+                intChangeResult = m_WsAuth.ChangeMemberInfo(m_Ticket, dto);
+                if (intChangeResult == 0)
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intInsertResult = m_WsAuth.ChangeMemberInfo(m_Ticket, dto);
-                    if (intInsertResult == 0)
+                    intChangeResult = m_WsAuth.ChangeMemberInfo(m_Ticket, dto);
+                    if (intChangeResult == 0)
                     {
                         return DataLayerResult.TimeOut;
                     }
@@ -1177,7 +1177,7 @@ namespace Velnera.Common
 
                 // -2 is not mapped here, so it falls into the success text but still returns
                 // NoPermissions.
-                switch (intInsertResult)
+                switch (intChangeResult)
                 {
                     case -1:
                         StrError = "修改个人信息失败！";
@@ -1193,7 +1193,7 @@ namespace Velnera.Common
                         break;
                 }
 
-                if (intInsertResult != 1)
+                if (intChangeResult != 1)
                 {
                     return DataLayerResult.NoPermissions;
                 }
@@ -1231,19 +1231,19 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult ChangeMemberDepartment(string F_Member_ID, string F_Department_ID)
         {
-            int intInsertResult = 0;
+            int intChangeResult = 0;
             try
             {
-                intInsertResult = m_WsAuth.ChangeMemberDepartment(m_Ticket, F_Member_ID, F_Department_ID);
-                if (intInsertResult == 0)
+                intChangeResult = m_WsAuth.ChangeMemberDepartment(m_Ticket, F_Member_ID, F_Department_ID);
+                if (intChangeResult == 0)
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intInsertResult = m_WsAuth.ChangeMemberDepartment(m_Ticket, F_Member_ID, F_Department_ID);
-                    if (intInsertResult == 0)
+                    intChangeResult = m_WsAuth.ChangeMemberDepartment(m_Ticket, F_Member_ID, F_Department_ID);
+                    if (intChangeResult == 0)
                     {
                         return DataLayerResult.TimeOut;
                     }
@@ -1253,7 +1253,7 @@ namespace Velnera.Common
             {
                 return HandleException(ex);
             }
-            if (intInsertResult != 1)
+            if (intChangeResult != 1)
             {
                 return DataLayerResult.NoPermissions;
             }
@@ -2251,21 +2251,21 @@ namespace Velnera.Common
         {
             try
             {
-                string intResult = m_WsData.DeleteOrRestoreProjectsRecycleBin(m_Ticket, F_Project_IDs, F_Names, dto, F_Status);
-                if (intResult == "0")
+                string strResult = m_WsData.DeleteOrRestoreProjectsRecycleBin(m_Ticket, F_Project_IDs, F_Names, dto, F_Status);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsData.DeleteOrRestoreProjectsRecycleBin(m_Ticket, F_Project_IDs, F_Names, dto, F_Status);
-                    if (intResult == "0")
+                    strResult = m_WsData.DeleteOrRestoreProjectsRecycleBin(m_Ticket, F_Project_IDs, F_Names, dto, F_Status);
+                    if (strResult == "0")
                     {
                         return DataLayerResult.TimeOut;
                     }
                 }
-                if (intResult != "1")
+                if (strResult != "1")
                 {
                     return DataLayerResult.NoResult;
                 }
@@ -2282,21 +2282,21 @@ namespace Velnera.Common
         {
             try
             {
-                string intResult = m_WsData.DeleteProjects(m_Ticket, F_Project_IDs, F_Names, dto);
-                if (intResult == "0")
+                string strResult = m_WsData.DeleteProjects(m_Ticket, F_Project_IDs, F_Names, dto);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsData.DeleteProjects(m_Ticket, F_Project_IDs, F_Names, dto);
-                    if (intResult == "0")
+                    strResult = m_WsData.DeleteProjects(m_Ticket, F_Project_IDs, F_Names, dto);
+                    if (strResult == "0")
                     {
                         return DataLayerResult.TimeOut;
                     }
                 }
-                if (intResult != "1")
+                if (strResult != "1")
                 {
                     return DataLayerResult.NoResult;
                 }
@@ -2361,22 +2361,22 @@ namespace Velnera.Common
         {
             try
             {
-                string intResult = m_WsData.CopyProject(m_Ticket, F_Project_ID, F_Name, copyInf, currentUser);
-                if (intResult == "0")
+                string strResult = m_WsData.CopyProject(m_Ticket, F_Project_ID, F_Name, copyInf, currentUser);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsData.CopyProject(m_Ticket, F_Project_ID, F_Name, copyInf, currentUser);
-                    if (intResult == "0")
+                    strResult = m_WsData.CopyProject(m_Ticket, F_Project_ID, F_Name, copyInf, currentUser);
+                    if (strResult == "0")
                     {
                         return DataLayerResult.TimeOut;
                     }
                 }
 
-                if (intResult != "1")
+                if (strResult != "1")
                 {
                     return DataLayerResult.NoResult;
                 }
@@ -2613,7 +2613,7 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult ImportBoms(DataSet dsBoms)
         {
-            string intResult = "0";
+            string strResult = "0";
             try
             {
                 // T_Projects must exist and have at least one row. Submitter, tenant and audit
@@ -2625,18 +2625,18 @@ namespace Velnera.Common
                 row["F_Last_Modify_User_Account"] = CurrentMemberDTO.F_Member_ID.ToString();
 
                 byte[] bt = ZipUtils.Zipbuffer(dsBoms);
-                intResult = m_WsData.ImportBoms(m_Ticket, bt);
-                if (intResult == "0")
+                strResult = m_WsData.ImportBoms(m_Ticket, bt);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsData.ImportBoms(m_Ticket, bt);
-                    if (intResult == "0")
+                    strResult = m_WsData.ImportBoms(m_Ticket, bt);
+                    if (strResult == "0")
                     {
-                        StrError = intResult;
+                        StrError = strResult;
                         return DataLayerResult.TimeOut;
                     }
                 }
@@ -2646,8 +2646,8 @@ namespace Velnera.Common
                 log.Error(ex);
                 return HandleException(ex);
             }
-            StrError = intResult;
-            if (intResult != "1")
+            StrError = strResult;
+            if (strResult != "1")
             {
                 return DataLayerResult.NoPermissions;
             }
@@ -2657,7 +2657,7 @@ namespace Velnera.Common
 
         public DataLayerResult ImportBoms2(DataSet dsBoms, string receiveUsers)
         {
-            string intResult = "0";
+            string strResult = "0";
             try
             {
                 DataRow row = dsBoms.Tables["T_Projects"].Rows[0];
@@ -2667,18 +2667,18 @@ namespace Velnera.Common
                 row["F_Last_Modify_User_Account"] = CurrentMemberDTO.F_Member_ID.ToString();
 
                 byte[] bt = ZipUtils.Zipbuffer(dsBoms);
-                intResult = m_WsData.ImportBoms2(m_Ticket, bt, receiveUsers);
-                if (intResult == "0")
+                strResult = m_WsData.ImportBoms2(m_Ticket, bt, receiveUsers);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsData.ImportBoms2(m_Ticket, bt, receiveUsers);
-                    if (intResult == "0")
+                    strResult = m_WsData.ImportBoms2(m_Ticket, bt, receiveUsers);
+                    if (strResult == "0")
                     {
-                        StrError = intResult;
+                        StrError = strResult;
                         return DataLayerResult.TimeOut;
                     }
                 }
@@ -2688,8 +2688,8 @@ namespace Velnera.Common
                 log.Error(ex);
                 return HandleException(ex);
             }
-            StrError = intResult;
-            if (intResult != "1")
+            StrError = strResult;
+            if (strResult != "1")
             {
                 return DataLayerResult.NoPermissions;
             }
@@ -2890,20 +2890,20 @@ namespace Velnera.Common
         /// <param name="dsBoms"></param>
         public DataLayerResult InsertInquiryDataSet(DataSet dsBoms)
         {
-            string intResult = "0";
+            string strResult = "0";
             try
             {
                 byte[] bt = ZipUtils.Zipbuffer(dsBoms);
-                intResult = m_WsData.InsertInquiryDataSet(m_Ticket, bt);
-                if (intResult == "0")
+                strResult = m_WsData.InsertInquiryDataSet(m_Ticket, bt);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsData.InsertInquiryDataSet(m_Ticket, bt);
-                    if (intResult == "0")
+                    strResult = m_WsData.InsertInquiryDataSet(m_Ticket, bt);
+                    if (strResult == "0")
                     {
                         return DataLayerResult.TimeOut;
                     }
@@ -2915,11 +2915,11 @@ namespace Velnera.Common
                 return HandleException(ex);
             }
             // Values other than "0" and "-1" are taken as the new inquiry id.
-            if (intResult == "-1")
+            if (strResult == "-1")
             {
                 return DataLayerResult.NoPermissions;
             }
-            NewInquiryID = intResult;
+            NewInquiryID = strResult;
 
             return DataLayerResult.Success;
         }
@@ -2930,20 +2930,20 @@ namespace Velnera.Common
         /// <param name="dsBoms"></param>
         public DataLayerResult InsertInquiryDataSetAndJournals(DataSet dsBoms,string projectIDs)
         {
-            string intResult = "0";
+            string strResult = "0";
             try
             {
                 byte[] bt = ZipUtils.Zipbuffer(dsBoms);
-                intResult = m_WsData.InsertInquiryDataSetAndJournals(m_Ticket, bt, projectIDs);
-                if (intResult == "0")
+                strResult = m_WsData.InsertInquiryDataSetAndJournals(m_Ticket, bt, projectIDs);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsData.InsertInquiryDataSetAndJournals(m_Ticket, bt, projectIDs);
-                    if (intResult == "0")
+                    strResult = m_WsData.InsertInquiryDataSetAndJournals(m_Ticket, bt, projectIDs);
+                    if (strResult == "0")
                     {
                         return DataLayerResult.TimeOut;
                     }
@@ -2954,11 +2954,11 @@ namespace Velnera.Common
                 log.Error(ex);
                 return HandleException(ex);
             }
-            if (intResult == "-1")
+            if (strResult == "-1")
             {
                 return DataLayerResult.NoPermissions;
             }
-            NewInquiryID = intResult;
+            NewInquiryID = strResult;
 
             return DataLayerResult.Success;
         }
@@ -2970,19 +2970,19 @@ namespace Velnera.Common
         /// <param name="orderId"></param>
         public DataLayerResult InsertOrderJournals(string projectIDs, int orderId)
         {
-            string intResult = "0";
+            string strResult = "0";
             try
             { 
-                intResult = m_WsData.InsertOrderJournals(m_Ticket,projectIDs, orderId);
-                if (intResult == "0")
+                strResult = m_WsData.InsertOrderJournals(m_Ticket,projectIDs, orderId);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsData.InsertOrderJournals(m_Ticket, projectIDs, orderId);
-                    if (intResult == "0")
+                    strResult = m_WsData.InsertOrderJournals(m_Ticket, projectIDs, orderId);
+                    if (strResult == "0")
                     {
                         return DataLayerResult.TimeOut;
                     }
@@ -2993,7 +2993,7 @@ namespace Velnera.Common
                 log.Error(ex);
                 return HandleException(ex);
             }
-            if (intResult == "-1")
+            if (strResult == "-1")
             {
                 return DataLayerResult.NoPermissions;
             }
@@ -3739,24 +3739,24 @@ namespace Velnera.Common
 
         public DataLayerResult UpdateMsgReadStatus(string ID)
         {
-            int intDelResult = 0;
+            int intUpdateResult = 0;
             try
             {
-                intDelResult = m_WsData.UpdateMsgReadStatus(m_Ticket, ID);
-                if (intDelResult == 0)
+                intUpdateResult = m_WsData.UpdateMsgReadStatus(m_Ticket, ID);
+                if (intUpdateResult == 0)
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intDelResult = m_WsData.UpdateMsgReadStatus(m_Ticket, ID);
-                    if (intDelResult == 0)
+                    intUpdateResult = m_WsData.UpdateMsgReadStatus(m_Ticket, ID);
+                    if (intUpdateResult == 0)
                     {
                         return DataLayerResult.TimeOut;
                     }
                 }
-                if (intDelResult != 1)
+                if (intUpdateResult != 1)
                 {
                     return DataLayerResult.NoPermissions;
                 }
@@ -3808,25 +3808,25 @@ namespace Velnera.Common
 
         public DataLayerResult InsertJournalsDataSet(DataSet dsJournal)
         {
-            string intResult = "0";
+            string strResult = "0";
             try
             {
                 byte[] bt = ZipUtils.Zipbuffer(dsJournal);
-                intResult = m_WsData.InsertJournalsDataSet(m_Ticket, bt);
-                if (intResult == "0")
+                strResult = m_WsData.InsertJournalsDataSet(m_Ticket, bt);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsData.InsertJournalsDataSet(m_Ticket, bt);
-                    if (intResult == "0")
+                    strResult = m_WsData.InsertJournalsDataSet(m_Ticket, bt);
+                    if (strResult == "0")
                     {
                         return DataLayerResult.TimeOut;
                     }
                 }
-                if (intResult != "1")
+                if (strResult != "1")
                 {
                     return DataLayerResult.NoPermissions;
                 }
@@ -4632,11 +4632,11 @@ namespace Velnera.Common
                 }
                 else
                 {
-                    foreach (DataRow r in ds.Tables[0].Rows)
+                    foreach (DataRow cachedRow in ds.Tables[0].Rows)
                     {
                         // ItemArray copies values by position, so this assumes the cache columns
                         // are in the same order as the cloned schema.
-                        DsT_Project_Tree_BOMs.Tables[0].Rows.Add(r.ItemArray);
+                        DsT_Project_Tree_BOMs.Tables[0].Rows.Add(cachedRow.ItemArray);
                     }
                 }
             }
@@ -4669,9 +4669,9 @@ namespace Velnera.Common
                 }
                 // A table with no rows simply adds nothing. Ids the service does not return stay
                 // out of both stores and get an empty F_BOM_XML below.
-                foreach (DataRow r in ds.Tables[0].Rows)
+                foreach (DataRow fetchedRow in ds.Tables[0].Rows)
                 {
-                    DsT_Project_Tree_BOMs.Tables[0].Rows.Add(r.ItemArray);
+                    DsT_Project_Tree_BOMs.Tables[0].Rows.Add(fetchedRow.ItemArray);
                 }
                 // The table is renamed before InsertDataSet so the rows go into the same table the
                 // lookup query reads.
@@ -4683,8 +4683,8 @@ namespace Velnera.Common
             {
                 // DataTable.Select filter syntax also needs doubled single quotes. Only the first
                 // match is used if an id appears more than once.
-                var rs = DsT_Project_Tree_BOMs.Tables[0].Select("F_Project_Tree_BOMs_ID='" + row["F_Project_Tree_BOMs_ID"].ToString().Replace("'", "''") + "'");
-                row["F_BOM_XML"] = rs.Length > 0 ? rs[0]["F_BOM_XML"].ToString() : "";
+                var matchedRows = DsT_Project_Tree_BOMs.Tables[0].Select("F_Project_Tree_BOMs_ID='" + row["F_Project_Tree_BOMs_ID"].ToString().Replace("'", "''") + "'");
+                row["F_BOM_XML"] = matchedRows.Length > 0 ? matchedRows[0]["F_BOM_XML"].ToString() : "";
             }
 
             return DataLayerResult.Success;
@@ -4846,12 +4846,12 @@ namespace Velnera.Common
             log.Error(null, ex);
             if (ex is WebException)
             {
-                string URL = OtherUtils.GetIEProxy();
-                if (!String.IsNullOrEmpty(URL))
+                string strProxyURL = OtherUtils.GetIEProxy();
+                if (!String.IsNullOrEmpty(strProxyURL))
                 {
-                    if (URL.IndexOf("127.0.0.1") < 1)
+                    if (strProxyURL.IndexOf("127.0.0.1") < 1)
                     {
-                        WebProxy webProxy = new WebProxy(URL, true);
+                        WebProxy webProxy = new WebProxy(strProxyURL, true);
                         webProxy.Credentials = System.Net.CredentialCache.DefaultCredentials;
                         m_WsAuth.Proxy = webProxy;
                         m_WsData.Proxy = webProxy;
@@ -5055,18 +5055,18 @@ namespace Velnera.Common
 
         public DataLayerResult UpdateSoftwareLicensing(SoftwareLicensingDTO dto)
         {
-            string intResult = "0";
+            string strResult = "0";
             try
             {
-                intResult = m_WsAuth.UpdateSoftwareLicensing(m_Ticket, dto);
-                if (intResult == "0")
+                strResult = m_WsAuth.UpdateSoftwareLicensing(m_Ticket, dto);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsAuth.UpdateSoftwareLicensing(m_Ticket, dto);
+                    strResult = m_WsAuth.UpdateSoftwareLicensing(m_Ticket, dto);
                 }
             }
             catch (Exception ex)
@@ -5076,9 +5076,9 @@ namespace Velnera.Common
 
             // For string replies, "0" gives TimeOut, "-1" gives NoPermissions, and any other
             // string is Success.
-            if (intResult == "0")
+            if (strResult == "0")
                 return DataLayerResult.TimeOut;
-            if (intResult == "-1")
+            if (strResult == "-1")
                 return DataLayerResult.NoPermissions;
             return DataLayerResult.Success;
         }
@@ -5204,18 +5204,18 @@ namespace Velnera.Common
 
         public DataLayerResult UpdateEncryptDog(EncryptDogDTO dto)
         {
-            string intResult = "0";
+            string strResult = "0";
             try
             {
-                intResult = m_WsAuth.UpdateEncryptDog(m_Ticket, dto);
-                if (intResult == "0")
+                strResult = m_WsAuth.UpdateEncryptDog(m_Ticket, dto);
+                if (strResult == "0")
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    intResult = m_WsAuth.UpdateEncryptDog(m_Ticket, dto);
+                    strResult = m_WsAuth.UpdateEncryptDog(m_Ticket, dto);
                 }
             }
             catch (Exception ex)
@@ -5223,9 +5223,9 @@ namespace Velnera.Common
                 return HandleException(ex);
             }
 
-            if (intResult == "0")
+            if (strResult == "0")
                 return DataLayerResult.TimeOut;
-            if (intResult == "-1")
+            if (strResult == "-1")
                 return DataLayerResult.NoPermissions;
             return DataLayerResult.Success;
         }
@@ -5265,17 +5265,17 @@ namespace Velnera.Common
             DataSet ds = null;
             try
             {
-                string bt = m_WsData.GetProjectsList4JsonByquery(m_Ticket, strQueryProjectsDTO, intPageSize, intPageIndex);
-                if (string.IsNullOrEmpty(bt))
+                string strJson = m_WsData.GetProjectsList4JsonByquery(m_Ticket, strQueryProjectsDTO, intPageSize, intPageIndex);
+                if (string.IsNullOrEmpty(strJson))
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
                     {
                         return ret;
                     }
-                    bt = m_WsData.GetProjectsList4JsonByquery(m_Ticket, strQueryProjectsDTO, intPageSize, intPageIndex);
+                    strJson = m_WsData.GetProjectsList4JsonByquery(m_Ticket, strQueryProjectsDTO, intPageSize, intPageIndex);
                 }
-                if (string.IsNullOrEmpty(bt))
+                if (string.IsNullOrEmpty(strJson))
                 {
                     IntProjectsCount = 0;
                     return DataLayerResult.TimeOut;
@@ -5283,7 +5283,7 @@ namespace Velnera.Common
 
                 // This variant gets a JSON string, not zipped bytes. The DataSet is built with
                 // Json.NET, and the same Tables[1] count layout is used.
-                ds = Newtonsoft.Json.JsonConvert.DeserializeObject<DataSet>(bt);
+                ds = Newtonsoft.Json.JsonConvert.DeserializeObject<DataSet>(strJson);
 
                 IntProjectsCount = int.Parse(ds.Tables[1].Rows[0][0].ToString());
             }
