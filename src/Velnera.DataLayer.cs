@@ -241,13 +241,7 @@ namespace Velnera.Common
             CurrentMemberDTO.F_Login_ID = LoginId;
             CurrentMemberDTO.F_Password = Passwords;
 
-            DataLayerResult result = GetTicket(TenantId, LoginId, Passwords, this._EncryptString, true, true);
-            if (result == DataLayerResult.Success)
-            {
-                return DataLayerResult.Success;
-            }
-
-            return result;
+            return GetTicket(TenantId, LoginId, Passwords, this._EncryptString, true, true);
         }
         /// <summary>
         /// Type "0", or any unlisted value, means no proxy. Types "1" and "2" use the explicit
@@ -774,9 +768,7 @@ namespace Velnera.Common
                     }
                 }
 
-                RealTimeDataDTO RealTimeDataDTO = (RealTimeDataDTO)JsonConvert.DeserializeObject(strJson, typeof(RealTimeDataDTO));
-
-                MyRealTimeDataDTO = RealTimeDataDTO;
+                MyRealTimeDataDTO = (RealTimeDataDTO)JsonConvert.DeserializeObject(strJson, typeof(RealTimeDataDTO));
 
             }
             catch (Exception ex)
@@ -4499,8 +4491,8 @@ namespace Velnera.Common
             DataSet ds = null;
             try
             {
-                // The null check that starts the retry is on the same line as the call.
-                byte[] bt = m_WsData.GetProjectTreeBomListCurrentBySource(m_Ticket, F_Project_ID, F_Source, F_ProjectTree_IDList); if (bt == null)
+                byte[] bt = m_WsData.GetProjectTreeBomListCurrentBySource(m_Ticket, F_Project_ID, F_Source, F_ProjectTree_IDList);
+                if (bt == null)
                 {
                     DataLayerResult ret = GetAuthorizationTicket();
                     if (ret != DataLayerResult.Success)
