@@ -16,7 +16,7 @@ namespace Velnera.WebServices
         /// <summary>0 when login id, mobile and mail are free in the tenant (for a member other than self), else -2, -3, -4.</summary>
         int Taken(Guid tenant, Guid self, string loginId, string mobile, string mail)
         {
-            List<DataRow> others = S.Find(Members, "F_Tenant_ID", tenant).Where(r => (Guid)r["F_Member_ID"] != self).ToList();
+            List<DataRow> others = store.Find(Members, "F_Tenant_ID", tenant).Where(r => (Guid)r["F_Member_ID"] != self).ToList();
             if (loginId != null && others.Any(r => Store.Same(r["F_Login_ID"], loginId))) return -2;
             if (!string.IsNullOrEmpty(mobile) && others.Any(r => Store.Same(r["F_Mobile"], mobile))) return -3;
             if (!string.IsNullOrEmpty(mail) && others.Any(r => Store.Same(r["F_Mail"], mail))) return -4;
@@ -25,7 +25,7 @@ namespace Velnera.WebServices
 
         DataRow AddMember(MemberDTO dto)
         {
-            DataRow t = S.Find(Tenants, "F_Tenant_ID", dto.F_Tenant_ID).FirstOrDefault();
+            DataRow t = store.Find(Tenants, "F_Tenant_ID", dto.F_Tenant_ID).FirstOrDefault();
             if (t != null)
             {
                 dto.F_Tenant_Name = Store.Text(t["F_Name"]);
@@ -35,7 +35,7 @@ namespace Velnera.WebServices
             dto.F_Create_Time = dto.F_Last_Modify_Time = DateTime.Now;
             dto.F_IsValid = true;
             dto.F_Notification_SendType = dto.F_Notification_SendType ?? "0";
-            return S.Add(Members, dto);
+            return store.Add(Members, dto);
         }
 
         /// <summary>Adds the table's rows (columns named as MemberDTO's) to the tenant: "1"; "0" expired ticket;
@@ -68,7 +68,7 @@ namespace Velnera.WebServices
         public int UpdateMember(string ticket, MemberDTO dto)
         {
             if (Member(ticket) == null) return 0;
-            DataRow m = S.Find(Members, "F_Member_ID", dto.F_Member_ID).FirstOrDefault();
+            DataRow m = store.Find(Members, "F_Member_ID", dto.F_Member_ID).FirstOrDefault();
             if (m == null) return -1;
             int taken = Taken((Guid)m["F_Tenant_ID"], dto.F_Member_ID, dto.F_Login_ID, dto.F_Mobile, dto.F_Mail);
             if (taken != 0) return taken;
@@ -76,20 +76,20 @@ namespace Velnera.WebServices
             var skip = new List<string> { "F_Tenant_ID", "F_Tenant_Name", "F_Tenant_Login_ID", "F_Create_Time", "F_Create_User_Account", "F_Last_Login_Time", "F_Salt" };
             if (string.IsNullOrEmpty(dto.F_Password)) skip.Add("F_Password");
             if (dto.F_Login_ID == null) skip.Add("F_Login_ID");
-            S.Update(Members, dto, null, skip.ToArray());
+            store.Update(Members, dto, null, skip.ToArray());
             return 1;
         }
 
         public int DeleteMember(string ticket, string F_Member_ID)
         {
             if (Member(ticket) == null) return 0;
-            return S.Delete(Members, "F_Member_ID", F_Member_ID) > 0 ? 1 : -1;
+            return store.Delete(Members, "F_Member_ID", F_Member_ID) > 0 ? 1 : -1;
         }
 
         public int LockMember(string ticket, string F_Member_ID, bool locked)
         {
             if (Member(ticket) == null) return 0;
-            DataRow m = S.Find(Members, "F_Member_ID", F_Member_ID).FirstOrDefault();
+            DataRow m = store.Find(Members, "F_Member_ID", F_Member_ID).FirstOrDefault();
             if (m == null) return -1;
             m["F_IsLocked"] = locked;
             return 1;
@@ -99,11 +99,11 @@ namespace Velnera.WebServices
         public int ChangeMemberInfo(string ticket, MemberDTO dto)
         {
             if (Member(ticket) == null) return 0;
-            DataRow m = S.Find(Members, "F_Member_ID", dto.F_Member_ID).FirstOrDefault();
+            DataRow m = store.Find(Members, "F_Member_ID", dto.F_Member_ID).FirstOrDefault();
             if (m == null) return -1;
             int taken = Taken((Guid)m["F_Tenant_ID"], dto.F_Member_ID, null, dto.F_Mobile, dto.F_Mail);
             if (taken != 0) return taken;
-            DataRow from = S.Set(Members, new DataRow[0]).Tables[0].NewRow();
+            DataRow from = store.Set(Members, new DataRow[0]).Tables[0].NewRow();
             Store.Fill(from, dto);
             foreach (string f in PersonalFields)
             {
@@ -116,7 +116,7 @@ namespace Velnera.WebServices
         public int ChangeMemberDepartment(string ticket, string F_Member_ID, string F_Department_ID)
         {
             if (Member(ticket) == null) return 0;
-            DataRow m = S.Find(Members, "F_Member_ID", F_Member_ID).FirstOrDefault();
+            DataRow m = store.Find(Members, "F_Member_ID", F_Member_ID).FirstOrDefault();
             if (m == null) return -1;
             m["F_Department_ID"] = string.IsNullOrEmpty(F_Department_ID) ? Guid.Empty : new Guid(F_Department_ID);
             return 1;
@@ -125,7 +125,7 @@ namespace Velnera.WebServices
         public byte[] GetMemberListAll(string ticket, string F_Tenant_ID)
         {
             if (Member(ticket) == null) return null;
-            return Store.Zip(S.Set(Members, Store.Sort(S.Find(Members, "F_Tenant_ID", F_Tenant_ID), "F_Login_ID", true), "F_Password"));
+            return Store.Zip(store.Set(Members, Store.Sort(store.Find(Members, "F_Tenant_ID", F_Tenant_ID), "F_Login_ID", true), "F_Password"));
         }
 
         /// <summary>A page of the members matching dto (TenantId, DepartmentId with ContainSub over
@@ -142,23 +142,23 @@ namespace Velnera.WebServices
                 {
                     string d = todo.Dequeue();
                     if (!deps.Add(d) || !dto.ContainSub) continue;
-                    foreach (DataRow c in S.Find("T_Departments", "F_ParentID", d)) todo.Enqueue(Store.Text(c["F_Department_ID"]));
+                    foreach (DataRow c in store.Find("T_Departments", "F_ParentID", d)) todo.Enqueue(Store.Text(c["F_Department_ID"]));
                 }
             }
-            var rows = S.Find(Members).Where(r =>
+            var rows = store.Find(Members).Where(r =>
                 (string.IsNullOrEmpty(dto.TenantId) || Store.Same(r["F_Tenant_ID"], dto.TenantId))
                 && (deps.Count == 0 || deps.Contains(Store.Text(r["F_Department_ID"])))
                 && Store.Like(r, "F_Login_ID", dto.LoginId) && Store.Like(r, "F_NickName", dto.NickName)
                 && Store.Like(r, "F_Mobile", dto.Mobile) && Store.Like(r, "F_Mail", dto.Mail)
                 && (dto.Role <= 0 || (int)r["F_Role"] == dto.Role)
                 && (!dto.IsLocked || (bool)r["F_IsLocked"]));
-            return Store.Zip(S.Page(Members, Store.Sort(rows, string.IsNullOrEmpty(dto.OrderName) ? "F_Login_ID" : dto.OrderName, dto.SortType), intPageSize, intPageIndex, "F_Password"));
+            return Store.Zip(store.Page(Members, Store.Sort(rows, string.IsNullOrEmpty(dto.OrderName) ? "F_Login_ID" : dto.OrderName, dto.SortType), intPageSize, intPageIndex, "F_Password"));
         }
 
         public byte[] GetOneMember(string ticket, string guid)
         {
             if (Member(ticket) == null) return null;
-            return Store.Zip(S.Set(Members, S.Find(Members, "F_Member_ID", guid), "F_Password"));
+            return Store.Zip(store.Set(Members, store.Find(Members, "F_Member_ID", guid), "F_Password"));
         }
     }
 }

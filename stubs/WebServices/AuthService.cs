@@ -21,15 +21,15 @@ namespace Velnera.WebServices
         public string GetTicket(string TenantId, string MemberId, string Password, string Encrypt, bool IsBrowseLog, bool IsGetMemberInfo)
         {
             if (string.IsNullOrEmpty(MemberId) || Password == null) return "参数不对";
-            if (!string.IsNullOrEmpty(TenantId) && S.Find(Tenants, "F_Login_ID", TenantId).Count == 0) return "-9";
-            DataRow m = S.Find(Members, "F_Tenant_Login_ID", TenantId, "F_Login_ID", MemberId).FirstOrDefault();
-            DataRow t = m == null ? S.Find(Tenants, "F_Login_ID", TenantId).FirstOrDefault() : S.Find(Tenants, "F_Tenant_ID", m["F_Tenant_ID"]).FirstOrDefault();
+            if (!string.IsNullOrEmpty(TenantId) && store.Find(Tenants, "F_Login_ID", TenantId).Count == 0) return "-9";
+            DataRow m = store.Find(Members, "F_Tenant_Login_ID", TenantId, "F_Login_ID", MemberId).FirstOrDefault();
+            DataRow t = m == null ? store.Find(Tenants, "F_Login_ID", TenantId).FirstOrDefault() : store.Find(Tenants, "F_Tenant_ID", m["F_Tenant_ID"]).FirstOrDefault();
             if (t != null && t["F_Expiry_Date"] is DateTime && (DateTime)t["F_Expiry_Date"] < DateTime.Now) return "-10";
             if (m == null) return "-6";
             if (Store.Text(m["F_Password"]) != Password) return "-7";
             if (m["F_IsLocked"] is bool && (bool)m["F_IsLocked"]) return "-4";
             m["F_Last_Login_Time"] = DateTime.Now;
-            string ticket = S.Issue((Guid)m["F_Member_ID"]);
+            string ticket = store.Issue((Guid)m["F_Member_ID"]);
             if (!IsGetMemberInfo) return ticket;
             // The member JSON leaves out the password and the tenant login id.
             JObject json = JObject.FromObject(Store.ToDto<MemberDTO>(m));
@@ -40,7 +40,7 @@ namespace Velnera.WebServices
 
         public string Logout(string ticket, string EncryptString)
         {
-            return ticket != null && S.Tickets.Remove(ticket) ? "1" : "0";
+            return ticket != null && store.Tickets.Remove(ticket) ? "1" : "0";
         }
 
         public string GetServerTime()
@@ -51,11 +51,11 @@ namespace Velnera.WebServices
         /// <summary>Records the update report of a member whose login id and password match: "1"; else "-6" or "-7".</summary>
         public string AutoUpdate(string F_MemberName, string F_Password, byte[] Result)
         {
-            var ms = S.Find(Members, "F_Login_ID", F_MemberName);
+            var ms = store.Find(Members, "F_Login_ID", F_MemberName);
             if (ms.Count == 0) return "-6";
             DataRow m = ms.FirstOrDefault(r => Store.Text(r["F_Password"]) == F_Password);
             if (m == null) return "-7";
-            S.Add("T_AutoUpdates", new { F_ID = Guid.NewGuid(), F_Member_ID = (Guid)m["F_Member_ID"], F_Login_ID = F_MemberName, F_Result = Result ?? new byte[0], F_Create_Time = DateTime.Now });
+            store.Add("T_AutoUpdates", new { F_ID = Guid.NewGuid(), F_Member_ID = (Guid)m["F_Member_ID"], F_Login_ID = F_MemberName, F_Result = Result ?? new byte[0], F_Create_Time = DateTime.Now });
             return "1";
         }
 
@@ -65,23 +65,23 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return null;
             dto = dto ?? new QueryTenantDTO();
-            var rows = S.Find(Tenants).Where(r =>
+            var rows = store.Find(Tenants).Where(r =>
                 (Store.Like(r, "F_Name", dto.Name) || Store.Like(r, "F_Login_ID", dto.Name) || Store.Like(r, "F_ShortName", dto.Name))
                 && (dto.StartTime == null || (DateTime)r["F_Create_Time"] >= dto.StartTime.Value)
                 && (dto.EndTime == null || (DateTime)r["F_Create_Time"] <= dto.EndTime.Value));
-            return Store.Zip(S.Page(Tenants, Store.Sort(rows, dto.OrderName ?? "F_Create_Time", dto.SortType), intPageSize, intPageIndex));
+            return Store.Zip(store.Page(Tenants, Store.Sort(rows, dto.OrderName ?? "F_Create_Time", dto.SortType), intPageSize, intPageIndex));
         }
 
         public byte[] GetTenantOne(string ticket, Guid F_Tenant_ID)
         {
             if (Member(ticket) == null) return null;
-            return Store.Zip(S.Set(Tenants, S.Find(Tenants, "F_Tenant_ID", F_Tenant_ID)));
+            return Store.Zip(store.Set(Tenants, store.Find(Tenants, "F_Tenant_ID", F_Tenant_ID)));
         }
 
         public byte[] GetTenantListAll(string ticket)
         {
             if (Member(ticket) == null) return null;
-            return Store.Zip(S.Set(Tenants, Store.Sort(S.Find(Tenants), "F_Name", true)));
+            return Store.Zip(store.Set(Tenants, Store.Sort(store.Find(Tenants), "F_Name", true)));
         }
 
         /// <summary>Saves a tenant: a new one when F_Tenant_ID is empty. "1"; "-2" login id taken; "0" no such tenant.</summary>
@@ -89,19 +89,19 @@ namespace Velnera.WebServices
         {
             MemberDTO me = Member(ticket);
             if (me == null) return "-1";
-            if (!string.IsNullOrEmpty(dto.F_Login_ID) && S.Find(Tenants, "F_Login_ID", dto.F_Login_ID).Any(r => (Guid)r["F_Tenant_ID"] != dto.F_Tenant_ID)) return "-2";
+            if (!string.IsNullOrEmpty(dto.F_Login_ID) && store.Find(Tenants, "F_Login_ID", dto.F_Login_ID).Any(r => (Guid)r["F_Tenant_ID"] != dto.F_Tenant_ID)) return "-2";
             dto.F_Last_Modify_Time = DateTime.Now;
             dto.F_Last_Modify_User_Account = me.F_Member_ID.ToString();
             if (dto.F_Tenant_ID == Guid.Empty)
             {
                 dto.F_Create_Time = DateTime.Now;
                 dto.F_Create_User_Account = dto.F_Last_Modify_User_Account;
-                S.Add(Tenants, dto);
+                store.Add(Tenants, dto);
                 return "1";
             }
-            DataRow t = S.Update(Tenants, dto, null, "F_Create_Time", "F_Create_User_Account");
+            DataRow t = store.Update(Tenants, dto, null, "F_Create_Time", "F_Create_User_Account");
             if (t == null) return "0";
-            foreach (DataRow m in S.Find(Members, "F_Tenant_ID", dto.F_Tenant_ID))
+            foreach (DataRow m in store.Find(Members, "F_Tenant_ID", dto.F_Tenant_ID))
             {
                 m["F_Tenant_Name"] = t["F_Name"];
                 m["F_Tenant_Login_ID"] = t["F_Login_ID"];
@@ -113,10 +113,10 @@ namespace Velnera.WebServices
         public string EmptyTenantData(string ticket, Guid F_Tenant_ID)
         {
             if (Member(ticket) == null) return "-1";
-            if (S.Find(Tenants, "F_Tenant_ID", F_Tenant_ID).Count == 0) return "0";
-            foreach (DataTable t in S.Data.Tables)
+            if (store.Find(Tenants, "F_Tenant_ID", F_Tenant_ID).Count == 0) return "0";
+            foreach (DataTable t in store.Data.Tables)
             {
-                if (t.TableName != Tenants && t.TableName != Members) Store.Delete(S.Find(t.TableName, "F_Tenant_ID", F_Tenant_ID));
+                if (t.TableName != Tenants && t.TableName != Members) Store.Delete(store.Find(t.TableName, "F_Tenant_ID", F_Tenant_ID));
             }
             return "1";
         }
@@ -125,12 +125,12 @@ namespace Velnera.WebServices
         public string DeleteTenant(string ticket, Guid F_Tenant_ID)
         {
             if (Member(ticket) == null) return "-1";
-            if (S.Find(Tenants, "F_Tenant_ID", F_Tenant_ID).Count == 0) return "0";
-            foreach (DataRow m in S.Find(Members, "F_Tenant_ID", F_Tenant_ID))
+            if (store.Find(Tenants, "F_Tenant_ID", F_Tenant_ID).Count == 0) return "0";
+            foreach (DataRow m in store.Find(Members, "F_Tenant_ID", F_Tenant_ID))
             {
-                foreach (var k in S.Tickets.Where(x => x.Value == (Guid)m["F_Member_ID"]).ToList()) S.Tickets.Remove(k.Key);
+                foreach (var k in store.Tickets.Where(x => x.Value == (Guid)m["F_Member_ID"]).ToList()) store.Tickets.Remove(k.Key);
             }
-            foreach (DataTable t in S.Data.Tables) Store.Delete(S.Find(t.TableName, "F_Tenant_ID", F_Tenant_ID));
+            foreach (DataTable t in store.Data.Tables) Store.Delete(store.Find(t.TableName, "F_Tenant_ID", F_Tenant_ID));
             return "1";
         }
 
@@ -138,16 +138,16 @@ namespace Velnera.WebServices
         public string GetTenantMemberList(string ticket, string TenantId)
         {
             if (Member(ticket) == null) return "-1";
-            if (S.Find(Tenants, "F_Tenant_ID", TenantId).Count == 0) return "0";
-            return JsonConvert.SerializeObject(S.Set(Members, S.Find(Members, "F_Tenant_ID", TenantId), "F_Password").Tables[0]);
+            if (store.Find(Tenants, "F_Tenant_ID", TenantId).Count == 0) return "0";
+            return JsonConvert.SerializeObject(store.Set(Members, store.Find(Members, "F_Tenant_ID", TenantId), "F_Password").Tables[0]);
         }
 
         /// <summary>Removes the tenant's members: "1"; "-1" for an expired ticket, "0" no such tenant.</summary>
         public string RemoveTenantAllMember(string ticket, string TenantId)
         {
             if (Member(ticket) == null) return "-1";
-            if (S.Find(Tenants, "F_Tenant_ID", TenantId).Count == 0) return "0";
-            S.Delete(Members, "F_Tenant_ID", TenantId);
+            if (store.Find(Tenants, "F_Tenant_ID", TenantId).Count == 0) return "0";
+            store.Delete(Members, "F_Tenant_ID", TenantId);
             return "1";
         }
     }

@@ -17,7 +17,7 @@ namespace Velnera.WebServices
 
         DataTable BomTable()
         {
-            DataTable t = S.Table(Boms);
+            DataTable t = store.Table(Boms);
             foreach (var c in new[] { "F_Project_Tree_BOMs_ID", "F_Project_ID", "F_ProjectTree_ID" }) if (!t.Columns.Contains(c)) t.Columns.Add(c, typeof(Guid));
             foreach (var c in new[] { "F_BOM_XML", "F_Submit", "F_Approval" }) if (!t.Columns.Contains(c)) t.Columns.Add(c, typeof(string));
             foreach (var c in new[] { "F_Version", "F_Submit_From" }) if (!t.Columns.Contains(c)) t.Columns.Add(c, typeof(int));
@@ -29,7 +29,7 @@ namespace Velnera.WebServices
         List<DataRow> Versions(object project, object node)
         {
             BomTable();
-            return S.Find(Boms, "F_Project_ID", project, "F_ProjectTree_ID", node);
+            return store.Find(Boms, "F_Project_ID", project, "F_ProjectTree_ID", node);
         }
 
         /// <summary>Adds the rows as new versions of their nodes (ids new where empty; the project given where
@@ -43,7 +43,7 @@ namespace Velnera.WebServices
                 DataRow r = CopyRow(t.NewRow(), f, false);
                 if (r["F_Project_Tree_BOMs_ID"] is DBNull || (Guid)r["F_Project_Tree_BOMs_ID"] == Guid.Empty) r["F_Project_Tree_BOMs_ID"] = Guid.NewGuid();
                 if (r["F_Project_ID"] is DBNull && project != null) r["F_Project_ID"] = project;
-                if (Node(r["F_Project_ID"], r["F_ProjectTree_ID"]) == null || S.Find(Boms, "F_Project_Tree_BOMs_ID", r["F_Project_Tree_BOMs_ID"]).Count > 0) continue;
+                if (Node(r["F_Project_ID"], r["F_ProjectTree_ID"]) == null || store.Find(Boms, "F_Project_Tree_BOMs_ID", r["F_Project_Tree_BOMs_ID"]).Count > 0) continue;
                 List<DataRow> versions = Versions(r["F_Project_ID"], r["F_ProjectTree_ID"]);
                 r["F_Version"] = versions.Count == 0 ? 1 : versions.Max(v => (int)v["F_Version"]) + 1;
                 r["F_IsCurrent"] = !versions.Any(v => (bool)v["F_IsCurrent"]);
@@ -66,24 +66,24 @@ namespace Velnera.WebServices
             if (me == null) return "0";
             DataSet ds = Store.Unzip(bytes);
             DataRow from = ds.Tables[Projects].Rows[0];
-            S.Table(Projects, typeof(ProjectsDTO));
+            store.Table(Projects, typeof(ProjectsDTO));
             Guid id = from.Table.Columns.Contains("F_Project_ID") && Store.Text(from["F_Project_ID"]) != "" ? new Guid(from["F_Project_ID"].ToString()) : Guid.Empty;
-            DataRow project = S.Find(Projects, "F_Project_ID", id).FirstOrDefault();
+            DataRow project = store.Find(Projects, "F_Project_ID", id).FirstOrDefault();
             if (project != null && !Store.Same(project["F_Tenant_ID"], me.F_Tenant_ID)) return "-1";
-            project = project ?? S.Add(Projects, new ProjectsDTO { F_Project_ID = id, F_Tenant_ID = me.F_Tenant_ID, F_Create_Time = DateTime.Now });
+            project = project ?? store.Add(Projects, new ProjectsDTO { F_Project_ID = id, F_Tenant_ID = me.F_Tenant_ID, F_Create_Time = DateTime.Now });
             id = (Guid)project["F_Project_ID"];
             CopyRow(project, from, true)["F_Project_ID"] = id;
             project["F_Last_Modify_Time"] = DateTime.Now;
             DataTable tree = TreeTable();
             foreach (DataRow f in ds.Tables[Tree] == null ? new DataRow[0] : ds.Tables[Tree].Rows.Cast<DataRow>().ToArray())
             {
-                DataRow node = S.Find(Tree, "F_ProjectTree_ID", f.Table.Columns.Contains("F_ProjectTree_ID") ? f["F_ProjectTree_ID"] : null).FirstOrDefault();
+                DataRow node = store.Find(Tree, "F_ProjectTree_ID", f.Table.Columns.Contains("F_ProjectTree_ID") ? f["F_ProjectTree_ID"] : null).FirstOrDefault();
                 bool add = node == null;
                 node = CopyRow(node ?? tree.NewRow(), f, false);
                 node["F_Project_ID"] = id;
                 if (node["F_ProjectTree_ID"] is DBNull || (Guid)node["F_ProjectTree_ID"] == Guid.Empty) node["F_ProjectTree_ID"] = Guid.NewGuid();
                 if (node["F_ParentID"] is DBNull) node["F_ParentID"] = Guid.Empty;
-                if (node["F_Order"] is DBNull) node["F_Order"] = S.Find(Tree, "F_Project_ID", id, "F_ParentID", node["F_ParentID"]).Count;
+                if (node["F_Order"] is DBNull) node["F_Order"] = store.Find(Tree, "F_Project_ID", id, "F_ParentID", node["F_ParentID"]).Count;
                 if (add) tree.Rows.Add(node);
             }
             AddBoms(me, ds.Tables[Boms], id);
@@ -114,7 +114,7 @@ namespace Velnera.WebServices
         public byte[] GetProjectTreeBomOneAllVersion(string ticket, string F_Project_ID, string F_ProjectTree_ID)
         {
             if (Member(ticket) == null) return null;
-            return Store.Zip(S.Set(Boms, Store.Sort(Versions(F_Project_ID, F_ProjectTree_ID), "F_Version", false)));
+            return Store.Zip(store.Set(Boms, Store.Sort(Versions(F_Project_ID, F_ProjectTree_ID), "F_Version", false)));
         }
 
         /// <summary>Per node and source (F_Submit_From) of the project, the number of its versions (F_Count).</summary>
@@ -126,7 +126,7 @@ namespace Velnera.WebServices
             t.Columns.Add("F_ProjectTree_ID", typeof(Guid));
             t.Columns.Add("F_Submit_From", typeof(int));
             t.Columns.Add("F_Count", typeof(int));
-            foreach (var g in S.Find(Boms, "F_Project_ID", F_Project_ID).GroupBy(r => new { n = (Guid)r["F_ProjectTree_ID"], s = (int)r["F_Submit_From"] }))
+            foreach (var g in store.Find(Boms, "F_Project_ID", F_Project_ID).GroupBy(r => new { n = (Guid)r["F_ProjectTree_ID"], s = (int)r["F_Submit_From"] }))
             {
                 t.Rows.Add(g.Key.n, g.Key.s, g.Count());
             }
@@ -140,7 +140,7 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return null;
             BomTable();
-            return Store.Zip(S.Set(Boms, S.Find(Boms, "F_Project_ID", F_Project_ID, "F_IsCurrent", true)));
+            return Store.Zip(store.Set(Boms, store.Find(Boms, "F_Project_ID", F_Project_ID, "F_IsCurrent", true)));
         }
 
         /// <summary>Makes the version the current one of its node: 1; -1 when the node has no such version.</summary>
@@ -197,10 +197,10 @@ namespace Velnera.WebServices
         byte[] BomList(string F_Project_ID, string[] F_ProjectTree_IDList, Func<IEnumerable<DataRow>, IEnumerable<DataRow>> pick)
         {
             BomTable();
-            var rows = S.Find(Boms, "F_Project_ID", F_Project_ID)
+            var rows = store.Find(Boms, "F_Project_ID", F_Project_ID)
                 .Where(r => F_ProjectTree_IDList == null || F_ProjectTree_IDList.Length == 0 || F_ProjectTree_IDList.Any(n => Store.Same(r["F_ProjectTree_ID"], n)))
                 .GroupBy(r => (Guid)r["F_ProjectTree_ID"]).SelectMany(g => pick(Store.Sort(g, "F_Version", false)));
-            DataSet ds = S.Set(Boms, rows);
+            DataSet ds = store.Set(Boms, rows);
             foreach (DataRow r in ds.Tables[0].Rows) r["F_BOM_XML"] = "";
             return Store.Zip(ds);
         }
@@ -243,7 +243,7 @@ namespace Velnera.WebServices
             if (Member(ticket) == null) return null;
             BomTable();
             var ids = new HashSet<string>((F_Project_Tree_BOMs_IDs ?? new string[0]).Select(i => i.Trim().ToLowerInvariant()));
-            return Store.Zip(S.Set(Boms, S.Find(Boms).Where(r => ids.Contains(Store.Text(r["F_Project_Tree_BOMs_ID"]).ToLowerInvariant()))));
+            return Store.Zip(store.Set(Boms, store.Find(Boms).Where(r => ids.Contains(Store.Text(r["F_Project_Tree_BOMs_ID"]).ToLowerInvariant()))));
         }
     }
 }

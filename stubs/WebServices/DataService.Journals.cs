@@ -28,7 +28,7 @@ namespace Velnera.WebServices
             string[] ids = Ids(projectIDs);
             foreach (string p in ids)
             {
-                DataRow j = t.NewRow(), d = S.Table(JournalDetails).NewRow();
+                DataRow j = t.NewRow(), d = store.Table(JournalDetails).NewRow();
                 j["F_Journalized_ID"] = d["F_Journalized_ID"] = Guid.NewGuid();
                 j["F_Tenant_ID"] = me.F_Tenant_ID;
                 j["F_Project_ID"] = new Guid(p);
@@ -70,7 +70,7 @@ namespace Velnera.WebServices
         {
             dto = dto ?? new QueryJournalsDTO();
             JournalTable();
-            return Newest(S.Find(Journals, "F_Tenant_ID", me.F_Tenant_ID).Where(r =>
+            return Newest(store.Find(Journals, "F_Tenant_ID", me.F_Tenant_ID).Where(r =>
                 (string.IsNullOrEmpty(dto.F_Project_ID) || Store.Same(r["F_Project_ID"], dto.F_Project_ID))
                 && (string.IsNullOrEmpty(dto.F_Member_ID) || Store.Same(r["F_Member_ID"], dto.F_Member_ID))));
         }
@@ -110,7 +110,7 @@ namespace Velnera.WebServices
             t.Columns.Add("F_Count", typeof(int));
             var groups = JournalRows(me, dto).GroupBy(r => (Guid)r["F_Member_ID"]).Select(g =>
             {
-                DataRow m = S.Find(Members, "F_Member_ID", g.Key).FirstOrDefault();
+                DataRow m = store.Find(Members, "F_Member_ID", g.Key).FirstOrDefault();
                 return new object[] { g.Key, m == null ? "" : m["F_NickName"], g.Count() };
             }).OrderBy(g => Store.Text(g[1]));
             return Store.Zip(GroupPage(t, groups, intPageSize, intPageIndex));
@@ -120,7 +120,7 @@ namespace Velnera.WebServices
         {
             MemberDTO me = Member(ticket);
             if (me == null) return null;
-            return Store.Zip(S.Set(Journals, JournalRows(me, dto)));
+            return Store.Zip(store.Set(Journals, JournalRows(me, dto)));
         }
 
         /// <summary>The detail rows of the journal, when it is one of the caller's tenant.</summary>
@@ -129,8 +129,8 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return null;
             JournalTable();
-            bool mine = S.Find(Journals, "F_Journalized_ID", F_Journalized_ID, "F_Tenant_ID", me.F_Tenant_ID).Count > 0;
-            return Store.Zip(S.Set(JournalDetails, mine ? S.Find(JournalDetails, "F_Journalized_ID", F_Journalized_ID) : new List<DataRow>()));
+            bool mine = store.Find(Journals, "F_Journalized_ID", F_Journalized_ID, "F_Tenant_ID", me.F_Tenant_ID).Count > 0;
+            return Store.Zip(store.Set(JournalDetails, mine ? store.Find(JournalDetails, "F_Journalized_ID", F_Journalized_ID) : new List<DataRow>()));
         }
 
         /// <summary>The detail rows of the project's journals, newest first.</summary>
@@ -139,7 +139,7 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return null;
             var journals = new HashSet<string>(JournalRows(me, new QueryJournalsDTO { F_Project_ID = F_Project_ID }).Select(r => Store.Text(r["F_Journalized_ID"])));
-            return Store.Zip(S.Set(JournalDetails, Newest(S.Table(JournalDetails).Rows.Cast<DataRow>().Where(r => journals.Contains(Store.Text(r["F_Journalized_ID"]))))));
+            return Store.Zip(store.Set(JournalDetails, Newest(store.Table(JournalDetails).Rows.Cast<DataRow>().Where(r => journals.Contains(Store.Text(r["F_Journalized_ID"]))))));
         }
     }
 }

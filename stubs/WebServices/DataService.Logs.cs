@@ -22,12 +22,12 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return 0;
             if (dto == null) return -1;
-            DataTable t = S.Table(SysLogs, typeof(SysLogDTO));
+            DataTable t = store.Table(SysLogs, typeof(SysLogDTO));
             dto.F_ID = t.Rows.Count == 0 ? 1 : t.Rows.Cast<DataRow>().Max(r => (int)r["F_ID"]) + 1;
             if (dto.F_Tenant_ID == Guid.Empty) dto.F_Tenant_ID = me.F_Tenant_ID;
             if (string.IsNullOrEmpty(dto.F_UserCode)) dto.F_UserCode = me.F_Login_ID;
             if (dto.F_Time == DateTime.MinValue) dto.F_Time = DateTime.Now;
-            S.Add(SysLogs, dto);
+            store.Add(SysLogs, dto);
             return 1;
         }
 
@@ -37,9 +37,9 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return null;
             string tenant = dto == null || string.IsNullOrEmpty(dto.TenantID) ? me.F_Tenant_ID.ToString() : dto.TenantID;
-            S.Table(SysLogs, typeof(SysLogDTO));
-            var rows = Store.Sort(S.Find(SysLogs, "F_Tenant_ID", tenant), string.IsNullOrEmpty(orderName) ? "F_Time" : orderName, orderType);
-            return Store.Zip(S.Page(SysLogs, rows, intPageSize, intPageIndex));
+            store.Table(SysLogs, typeof(SysLogDTO));
+            var rows = Store.Sort(store.Find(SysLogs, "F_Tenant_ID", tenant), string.IsNullOrEmpty(orderName) ? "F_Time" : orderName, orderType);
+            return Store.Zip(store.Page(SysLogs, rows, intPageSize, intPageIndex));
         }
 
         /// <summary>Deletes the caller's tenant's log: 1; -1 when there is none.</summary>
@@ -47,7 +47,7 @@ namespace Velnera.WebServices
         {
             MemberDTO me = Member(ticket);
             if (me == null) return 0;
-            return S.Delete(SysLogs, "F_ID", logID, "F_Tenant_ID", me.F_Tenant_ID) > 0 ? 1 : -1;
+            return store.Delete(SysLogs, "F_ID", logID, "F_Tenant_ID", me.F_Tenant_ID) > 0 ? 1 : -1;
         }
 
         public int DeleteLogs(string ticket, string[] logIds)
@@ -55,16 +55,16 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return 0;
             int n = 0;
-            foreach (string id in logIds ?? new string[0]) n += S.Delete(SysLogs, "F_ID", id, "F_Tenant_ID", me.F_Tenant_ID);
+            foreach (string id in logIds ?? new string[0]) n += store.Delete(SysLogs, "F_ID", id, "F_Tenant_ID", me.F_Tenant_ID);
             return n > 0 ? 1 : -1;
         }
 
         /// <summary>The tenant's logs (the caller's when empty) matching the filters, within the period of time that within names.</summary>
         List<DataRow> LogRows(MemberDTO me, string tenant, DateTime time, Func<DateTime, DateTime, bool> within, int type, int operation, int role, string code)
         {
-            S.Table(SysLogs, typeof(SysLogDTO));
+            store.Table(SysLogs, typeof(SysLogDTO));
             if (string.IsNullOrEmpty(tenant)) tenant = me.F_Tenant_ID.ToString();
-            return S.Find(SysLogs, "F_Tenant_ID", tenant).Where(r => within((DateTime)r["F_Time"], time)
+            return store.Find(SysLogs, "F_Tenant_ID", tenant).Where(r => within((DateTime)r["F_Time"], time)
                 && (type < 0 || (int)r["F_Type"] == type) && (operation < 0 || (int)r["F_Operation"] == operation)
                 && (role < 0 || (int)r["F_UserRole"] == role) && (string.IsNullOrEmpty(code) || Store.Same(r["F_UserCode"], code))).ToList();
         }
@@ -127,7 +127,7 @@ namespace Velnera.WebServices
             if (me == null) return 0;
             if (dto == null) return -1;
             if (dto.F_Member_ID == Guid.Empty) dto.F_Member_ID = me.F_Member_ID;
-            S.Add("T_UserInfoCollect", dto);
+            store.Add("T_UserInfoCollect", dto);
             return 1;
         }
 
@@ -135,7 +135,7 @@ namespace Velnera.WebServices
         public int InsertBugInfoCollect(BugInfoCollectDTO dto)
         {
             if (dto == null || string.IsNullOrEmpty(dto.F_Info_Content)) return -1;
-            S.Add("T_BugInfoCollect", dto);
+            store.Add("T_BugInfoCollect", dto);
             return 1;
         }
     }

@@ -34,7 +34,7 @@ namespace Velnera.WebServices
 
         DataTable MessageTable
         {
-            get { return S.Table(Messages, typeof(MessageRow)); }
+            get { return store.Table(Messages, typeof(MessageRow)); }
         }
 
         static bool Flag(DataRow r, string c)
@@ -63,7 +63,7 @@ namespace Velnera.WebServices
         /// <summary>The caller's rows that ID (a row id) or, with no ID or in the sent list, MsgID (a message id) names.</summary>
         List<DataRow> NamedRows(Guid me, string ID, string MsgID, int mark)
         {
-            var rows = string.IsNullOrEmpty(ID) || mark == 1 ? S.Find(Messages, "F_Message_ID", MsgID) : S.Find(Messages, "F_ID", ID);
+            var rows = string.IsNullOrEmpty(ID) || mark == 1 ? store.Find(Messages, "F_Message_ID", MsgID) : store.Find(Messages, "F_ID", ID);
             return rows.Where(r => Sides(r, me, mark).Any(x => x)).ToList();
         }
 
@@ -75,13 +75,13 @@ namespace Velnera.WebServices
             if (me == null) return 0;
             DataTable t = bytes == null ? null : Store.Unzip(bytes).Tables.Cast<DataTable>().FirstOrDefault();
             string col = t == null ? null : t.Columns.Contains("F_Receiver_ID") ? "F_Receiver_ID" : "F_Member_ID";
-            var receivers = t == null || !t.Columns.Contains(col) ? new List<object>() : t.Rows.Cast<DataRow>().Select(r => r[col]).Where(id => S.Find(Members, "F_Member_ID", id).Count > 0).Distinct().ToList();
+            var receivers = t == null || !t.Columns.Contains(col) ? new List<object>() : t.Rows.Cast<DataRow>().Select(r => r[col]).Where(id => store.Find(Members, "F_Member_ID", id).Count > 0).Distinct().ToList();
             if (dto == null || receivers.Count == 0) return -1;
             if (dto.F_Message_ID == Guid.Empty) dto.F_Message_ID = Guid.NewGuid();
             if (dto.F_Member_ID == Guid.Empty) dto.F_Member_ID = me.F_Member_ID;
             foreach (object id in receivers)
             {
-                S.Add(Messages, new MessageRow { F_Message_ID = dto.F_Message_ID, F_Member_ID = dto.F_Member_ID, F_Receiver_ID = new Guid(id.ToString()), F_Title = dto.F_Title, F_Content = dto.F_Content, F_IsShowIP = IsShowIP, F_Create_Time = DateTime.Now });
+                store.Add(Messages, new MessageRow { F_Message_ID = dto.F_Message_ID, F_Member_ID = dto.F_Member_ID, F_Receiver_ID = new Guid(id.ToString()), F_Title = dto.F_Title, F_Content = dto.F_Content, F_IsShowIP = IsShowIP, F_Create_Time = DateTime.Now });
             }
             return 1;
         }
@@ -89,7 +89,7 @@ namespace Velnera.WebServices
         public byte[] GetMessageList(string ticket, QueryMessageDTO dto, string F_Member_ID, int intPageSize, int intPageIndex, int mark)
         {
             if (Member(ticket) == null) return null;
-            return Store.Zip(S.Page(Messages, MessageRows(dto, F_Member_ID, mark), intPageSize, intPageIndex));
+            return Store.Zip(store.Page(Messages, MessageRows(dto, F_Member_ID, mark), intPageSize, intPageIndex));
         }
 
         /// <summary>The number of rows GetMessageList pages through; -1 for an expired ticket.</summary>
@@ -103,8 +103,8 @@ namespace Velnera.WebServices
         public int SignMsgReaded(string ticket, string F_Member_ID)
         {
             if (Member(ticket) == null) return 0;
-            if (S.Find(Members, "F_Member_ID", F_Member_ID).Count == 0) return -1;
-            foreach (DataRow r in S.Find(Messages, "F_Receiver_ID", F_Member_ID)) r["F_IsRead"] = true;
+            if (store.Find(Members, "F_Member_ID", F_Member_ID).Count == 0) return -1;
+            foreach (DataRow r in store.Find(Messages, "F_Receiver_ID", F_Member_ID)) r["F_IsRead"] = true;
             return 1;
         }
 
@@ -112,8 +112,8 @@ namespace Velnera.WebServices
         public byte[] GetReceiveUserHasMsg(string ticket, string F_Member_ID)
         {
             if (Member(ticket) == null) return null;
-            var ids = new HashSet<string>(S.Find(Messages, "F_Member_ID", F_Member_ID).Select(r => Store.Text(r["F_Receiver_ID"])));
-            return Store.Zip(S.Set(Members, S.Table(Members).Rows.Cast<DataRow>().Where(r => ids.Contains(Store.Text(r["F_Member_ID"]))), "F_Password"));
+            var ids = new HashSet<string>(store.Find(Messages, "F_Member_ID", F_Member_ID).Select(r => Store.Text(r["F_Receiver_ID"])));
+            return Store.Zip(store.Set(Members, store.Table(Members).Rows.Cast<DataRow>().Where(r => ids.Contains(Store.Text(r["F_Member_ID"]))), "F_Password"));
         }
 
         /// <summary>The member's rows of the message (guid a message id or a row id).</summary>
@@ -121,7 +121,7 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return null;
             var rows = MessageTable.Rows.Cast<DataRow>().Where(r => (Store.Same(r["F_Message_ID"], guid) || Store.Same(r["F_ID"], guid)) && Sides(r, F_Member_ID, 2).Any(x => x));
-            return Store.Zip(S.Set(Messages, rows));
+            return Store.Zip(store.Set(Messages, rows));
         }
 
         /// <summary>The message between the caller and the other member senduserId, whichever of them sent it.</summary>
@@ -129,8 +129,8 @@ namespace Velnera.WebServices
         {
             MemberDTO me = Member(ticket);
             if (me == null) return null;
-            var rows = S.Find(Messages, "F_Message_ID", guid).Where(r => (Store.Same(r["F_Member_ID"], senduserId) && Store.Same(r["F_Receiver_ID"], me.F_Member_ID)) || (Store.Same(r["F_Member_ID"], me.F_Member_ID) && Store.Same(r["F_Receiver_ID"], senduserId)));
-            return Store.Zip(S.Set(Messages, rows));
+            var rows = store.Find(Messages, "F_Message_ID", guid).Where(r => (Store.Same(r["F_Member_ID"], senduserId) && Store.Same(r["F_Receiver_ID"], me.F_Member_ID)) || (Store.Same(r["F_Member_ID"], me.F_Member_ID) && Store.Same(r["F_Receiver_ID"], senduserId)));
+            return Store.Zip(store.Set(Messages, rows));
         }
 
         /// <summary>Takes the named rows out of the caller's list (a row goes when both sides dropped it): the number of rows.</summary>

@@ -18,7 +18,7 @@ namespace Velnera.WebServices
 
         DataTable DepartmentTable()
         {
-            DataTable t = S.Table(Departments, typeof(DepartmentDTO));
+            DataTable t = store.Table(Departments, typeof(DepartmentDTO));
             if (!t.Columns.Contains("F_Order")) t.Columns.Add("F_Order", typeof(int));
             return t;
         }
@@ -32,14 +32,14 @@ namespace Velnera.WebServices
         List<DataRow> Subtree(DataRow top)
         {
             var all = new List<DataRow> { top };
-            for (int i = 0; i < all.Count; i++) all.AddRange(S.Find(Departments, "F_ParentID", all[i]["F_Department_ID"]));
+            for (int i = 0; i < all.Count; i++) all.AddRange(store.Find(Departments, "F_ParentID", all[i]["F_Department_ID"]));
             return all;
         }
 
         /// <summary>Numbers the children of parent from 0 in their order, with moved (when given) at place order.</summary>
         void Renumber(Guid tenant, object parent, DataRow moved, int order)
         {
-            var list = Store.Sort(S.Find(Departments, "F_Tenant_ID", tenant, "F_ParentID", parent).Where(r => r != moved), "F_Order", true).ToList();
+            var list = Store.Sort(store.Find(Departments, "F_Tenant_ID", tenant, "F_ParentID", parent).Where(r => r != moved), "F_Order", true).ToList();
             if (moved != null) list.Insert(Math.Max(0, Math.Min(order, list.Count)), moved);
             for (int i = 0; i < list.Count; i++) list[i]["F_Order"] = i;
         }
@@ -49,7 +49,7 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return null;
             DepartmentTable();
-            return Store.Zip(S.Set(Departments, Store.Sort(S.Find(Departments, "F_Tenant_ID", me.F_Tenant_ID), "F_Order", true)));
+            return Store.Zip(store.Set(Departments, Store.Sort(store.Find(Departments, "F_Tenant_ID", me.F_Tenant_ID), "F_Order", true)));
         }
 
         /// <summary>Adds the department (to the caller's tenant when dto names none) as its parent's last child.</summary>
@@ -60,8 +60,8 @@ namespace Velnera.WebServices
             DepartmentTable();
             if (dto.F_Tenant_ID == Guid.Empty) dto.F_Tenant_ID = me.F_Tenant_ID;
             if (string.IsNullOrEmpty(dto.F_Name)) return -1;
-            if (S.Find(Departments, "F_Tenant_ID", dto.F_Tenant_ID, "F_Name", dto.F_Name).Count > 0) return -2;
-            S.Add(Departments, dto)["F_Order"] = S.Find(Departments, "F_Tenant_ID", dto.F_Tenant_ID, "F_ParentID", dto.F_ParentID).Count - 1;
+            if (store.Find(Departments, "F_Tenant_ID", dto.F_Tenant_ID, "F_Name", dto.F_Name).Count > 0) return -2;
+            store.Add(Departments, dto)["F_Order"] = store.Find(Departments, "F_Tenant_ID", dto.F_Tenant_ID, "F_ParentID", dto.F_ParentID).Count - 1;
             return 1;
         }
 
@@ -70,9 +70,9 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return 0;
             DepartmentTable();
-            DataRow d = S.Find(Departments, "F_Department_ID", dto.F_Department_ID).FirstOrDefault();
+            DataRow d = store.Find(Departments, "F_Department_ID", dto.F_Department_ID).FirstOrDefault();
             if (d == null || string.IsNullOrEmpty(dto.F_Name)) return -1;
-            if (S.Find(Departments, "F_Tenant_ID", d["F_Tenant_ID"], "F_Name", dto.F_Name).Any(r => r != d)) return -2;
+            if (store.Find(Departments, "F_Tenant_ID", d["F_Tenant_ID"], "F_Name", dto.F_Name).Any(r => r != d)) return -2;
             d["F_Name"] = dto.F_Name;
             return 1;
         }
@@ -82,13 +82,13 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return 0;
             DepartmentTable();
-            DataRow d = S.Find(Departments, "F_Department_ID", F_Department_ID).FirstOrDefault();
+            DataRow d = store.Find(Departments, "F_Department_ID", F_Department_ID).FirstOrDefault();
             if (d == null) return -1;
             Guid tenant = (Guid)d["F_Tenant_ID"];
             object parent = d["F_ParentID"];
             foreach (DataRow r in Subtree(d))
             {
-                foreach (DataRow m in S.Find(Members, "F_Department_ID", r["F_Department_ID"])) m["F_Department_ID"] = Guid.Empty;
+                foreach (DataRow m in store.Find(Members, "F_Department_ID", r["F_Department_ID"])) m["F_Department_ID"] = Guid.Empty;
                 r.Table.Rows.Remove(r);
             }
             Renumber(tenant, parent, null, 0);
@@ -101,9 +101,9 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return 0;
             DepartmentTable();
-            DataRow d = S.Find(Departments, "F_Department_ID", F_Department_ID).FirstOrDefault();
+            DataRow d = store.Find(Departments, "F_Department_ID", F_Department_ID).FirstOrDefault();
             Guid parent = Id(NewParent);
-            if (d == null || (parent != Guid.Empty && (S.Find(Departments, "F_Department_ID", parent).Count == 0 || Subtree(d).Any(r => (Guid)r["F_Department_ID"] == parent)))) return -1;
+            if (d == null || (parent != Guid.Empty && (store.Find(Departments, "F_Department_ID", parent).Count == 0 || Subtree(d).Any(r => (Guid)r["F_Department_ID"] == parent)))) return -1;
             Guid tenant = (Guid)d["F_Tenant_ID"];
             object old = d["F_ParentID"];
             d["F_ParentID"] = parent;
@@ -114,7 +114,7 @@ namespace Velnera.WebServices
 
         DataTable SettingTable()
         {
-            DataTable t = S.Table(Settings);
+            DataTable t = store.Table(Settings);
             if (!t.Columns.Contains("F_Tenant_ID")) t.Columns.Add("F_Tenant_ID", typeof(Guid));
             return t;
         }
@@ -130,8 +130,8 @@ namespace Velnera.WebServices
             string key = dtSettings.Columns.Cast<DataColumn>().First(c => c.ColumnName != "F_Tenant_ID").ColumnName;
             foreach (DataRow from in dtSettings.Rows)
             {
-                S.Delete(Settings, "F_Tenant_ID", me.F_Tenant_ID, key, from[key]);
-                S.AddRow(Settings, from)["F_Tenant_ID"] = me.F_Tenant_ID;
+                store.Delete(Settings, "F_Tenant_ID", me.F_Tenant_ID, key, from[key]);
+                store.AddRow(Settings, from)["F_Tenant_ID"] = me.F_Tenant_ID;
             }
             return 1;
         }
@@ -141,13 +141,13 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return null;
             SettingTable();
-            return Store.Zip(S.Set(Settings, S.Find(Settings, "F_Tenant_ID", me.F_Tenant_ID)));
+            return Store.Zip(store.Set(Settings, store.Find(Settings, "F_Tenant_ID", me.F_Tenant_ID)));
         }
 
         /// <summary>The rows of the table (none when the store has no such table yet).</summary>
         IEnumerable<DataRow> RowsOf(string table)
         {
-            return S.Data.Tables.Contains(table) ? S.Data.Tables[table].Rows.Cast<DataRow>() : new DataRow[0];
+            return store.Data.Tables.Contains(table) ? store.Data.Tables[table].Rows.Cast<DataRow>() : new DataRow[0];
         }
 
         static bool IsSet(DataRow r, string column)
@@ -162,7 +162,7 @@ namespace Velnera.WebServices
         {
             MemberDTO me = Member(ticket);
             if (me == null) return "-1";
-            DataRow m = S.Find(Members, "F_Member_ID", F_Member_ID).FirstOrDefault();
+            DataRow m = store.Find(Members, "F_Member_ID", F_Member_ID).FirstOrDefault();
             MemberDTO who = m == null ? me : Store.ToDto<MemberDTO>(m);
             var dto = new RealTimeDataDTO
             {

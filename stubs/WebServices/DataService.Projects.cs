@@ -14,13 +14,13 @@ namespace Velnera.WebServices
 {
     public partial class DataServiceStandIn
     {
-        const string TTracks = "T_Project_Tracks";
+        const string Tracks = "T_Project_Tracks";
         const int InBin = -1;
 
         void ProjectTables()
         {
-            S.Table(Projects, typeof(ProjectsDTO));
-            S.Table(TTracks, typeof(TrackDTO));
+            store.Table(Projects, typeof(ProjectsDTO));
+            store.Table(Tracks, typeof(TrackDTO));
         }
 
         static int Status(DataRow r)
@@ -37,14 +37,14 @@ namespace Velnera.WebServices
             dto = dto ?? new QueryProjectsDTO();
             string member = string.IsNullOrEmpty(dto.F_Member_ID) ? me.F_Member_ID.ToString() : dto.F_Member_ID;
             int role = string.IsNullOrEmpty(dto.F_Member_ID) ? me.F_Role : dto.F_Role;
-            var rows = S.Find(Projects, "F_Tenant_ID", string.IsNullOrEmpty(dto.F_Tenant_ID) ? me.F_Tenant_ID.ToString() : dto.F_Tenant_ID).Where(r =>
+            var rows = store.Find(Projects, "F_Tenant_ID", string.IsNullOrEmpty(dto.F_Tenant_ID) ? me.F_Tenant_ID.ToString() : dto.F_Tenant_ID).Where(r =>
                 (dto.F_Status == null ? Status(r) != InBin : Status(r) == dto.F_Status.Value)
                 && Store.Like(r, "F_Name", dto.Name) && Store.Like(r, "F_Supervisor", dto.Supervisor)
                 && (string.IsNullOrEmpty(dto.F_Create_User_Account) || Store.Same(r["F_Create_User_Account"], dto.F_Create_User_Account))
                 && (dto.StartTime == null || (r["F_Create_Time"] is DateTime && (DateTime)r["F_Create_Time"] >= dto.StartTime.Value))
                 && (dto.EndTime == null || (r["F_Create_Time"] is DateTime && (DateTime)r["F_Create_Time"] <= dto.EndTime.Value))
-                && (string.IsNullOrEmpty(dto.F_TrackStatus) || S.Find(TTracks, "F_Member_ID", member, "F_Track_Obj_ID", r["F_Project_ID"], "F_Status", dto.F_TrackStatus).Count > 0)
-                && (role == 1 || Store.Same(r["F_Create_User_Account"], member) || S.Find(ProjectMembers, "F_Project_ID", r["F_Project_ID"], "F_Member_ID", member).Count > 0));
+                && (string.IsNullOrEmpty(dto.F_TrackStatus) || store.Find(Tracks, "F_Member_ID", member, "F_Track_Obj_ID", r["F_Project_ID"], "F_Status", dto.F_TrackStatus).Count > 0)
+                && (role == 1 || Store.Same(r["F_Create_User_Account"], member) || store.Find(ProjectMembers, "F_Project_ID", r["F_Project_ID"], "F_Member_ID", member).Count > 0));
             return Store.Sort(rows, string.IsNullOrEmpty(dto.OrderName) ? "F_Create_Time" : dto.OrderName, dto.SortType);
         }
 
@@ -52,7 +52,7 @@ namespace Velnera.WebServices
         {
             MemberDTO me = Member(ticket);
             if (me == null) return null;
-            return Store.Zip(S.Page(Projects, ProjectRows(me, dto), intPageSize, intPageIndex));
+            return Store.Zip(store.Page(Projects, ProjectRows(me, dto), intPageSize, intPageIndex));
         }
 
         /// <summary>The number of projects GetProjectsList pages through; -1 for an expired ticket.</summary>
@@ -69,14 +69,14 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return "";
             var dto = string.IsNullOrEmpty(strQueryProjectsDTO) ? null : JsonConvert.DeserializeObject<QueryProjectsDTO>(strQueryProjectsDTO);
-            return JsonConvert.SerializeObject(S.Page(Projects, ProjectRows(me, dto), intPageSize, intPageIndex));
+            return JsonConvert.SerializeObject(store.Page(Projects, ProjectRows(me, dto), intPageSize, intPageIndex));
         }
 
         public byte[] GetOneProject(string ticket, string guid)
         {
             if (Member(ticket) == null) return null;
             ProjectTables();
-            return Store.Zip(S.Set(Projects, S.Find(Projects, "F_Project_ID", guid)));
+            return Store.Zip(store.Set(Projects, store.Find(Projects, "F_Project_ID", guid)));
         }
 
         /// <summary>The project's name; "" when there is none.</summary>
@@ -84,13 +84,13 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return "0";
             ProjectTables();
-            return S.Find(Projects, "F_Project_ID", F_Project_ID).Select(r => Store.Text(r["F_Name"])).FirstOrDefault() ?? "";
+            return store.Find(Projects, "F_Project_ID", F_Project_ID).Select(r => Store.Text(r["F_Name"])).FirstOrDefault() ?? "";
         }
 
         /// <summary>0 when no other project of the tenant has the name, else -3, or -5 when that one is in the bin.</summary>
         int NameTaken(object tenant, Guid self, string name)
         {
-            DataRow o = S.Find(Projects, "F_Tenant_ID", tenant, "F_Name", name).FirstOrDefault(r => (Guid)r["F_Project_ID"] != self);
+            DataRow o = store.Find(Projects, "F_Tenant_ID", tenant, "F_Name", name).FirstOrDefault(r => (Guid)r["F_Project_ID"] != self);
             return o == null ? 0 : Status(o) == InBin ? -5 : -3;
         }
 
@@ -104,7 +104,7 @@ namespace Velnera.WebServices
             int taken = NameTaken(dto.F_Tenant_ID, Guid.Empty, dto.F_Name);
             if (taken != 0) return taken;
             dto.F_Create_Time = dto.F_Last_Modify_Time = DateTime.Now;
-            S.Add(Projects, dto);
+            store.Add(Projects, dto);
             return 1;
         }
 
@@ -112,12 +112,12 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return 0;
             ProjectTables();
-            DataRow p = S.Find(Projects, "F_Project_ID", dto.F_Project_ID).FirstOrDefault();
+            DataRow p = store.Find(Projects, "F_Project_ID", dto.F_Project_ID).FirstOrDefault();
             if (p == null || string.IsNullOrEmpty(dto.F_Name)) return -1;
             int taken = NameTaken(p["F_Tenant_ID"], dto.F_Project_ID, dto.F_Name);
             if (taken != 0) return -3;
             dto.F_Last_Modify_Time = DateTime.Now;
-            S.Update(Projects, dto, null, "F_Tenant_ID", "F_Create_Time", "F_Create_User_Account");
+            store.Update(Projects, dto, null, "F_Tenant_ID", "F_Create_Time", "F_Create_User_Account");
             return 1;
         }
 
@@ -126,7 +126,7 @@ namespace Velnera.WebServices
         {
             ProjectTables();
             if (string.IsNullOrEmpty(ids)) return ProjectRows(me, dto).ToList();
-            return ids.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).SelectMany(id => S.Find(Projects, "F_Project_ID", id)).ToList();
+            return ids.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).SelectMany(id => store.Find(Projects, "F_Project_ID", id)).ToList();
         }
 
         /// <summary>F_Status "删除" moves the projects to the recycle bin, "还原" brings them back (status 0): "1"; "-1" none.</summary>
@@ -149,8 +149,8 @@ namespace Velnera.WebServices
             List<DataRow> rows = Named(me, F_Project_IDs, dto);
             foreach (DataRow r in rows)
             {
-                S.Delete(TTracks, "F_Track_Obj_ID", r["F_Project_ID"]);
-                S.Delete(ProjectMembers, "F_Project_ID", r["F_Project_ID"]);
+                store.Delete(Tracks, "F_Track_Obj_ID", r["F_Project_ID"]);
+                store.Delete(ProjectMembers, "F_Project_ID", r["F_Project_ID"]);
             }
             return Store.Delete(rows) > 0 ? "1" : "-1";
         }
@@ -161,7 +161,7 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return "0";
             ProjectTables();
-            DataRow p = S.Find(Projects, "F_Project_ID", F_Project_ID).FirstOrDefault();
+            DataRow p = store.Find(Projects, "F_Project_ID", F_Project_ID).FirstOrDefault();
             if (p == null || string.IsNullOrEmpty(F_Name)) return "-1";
             int taken = NameTaken(p["F_Tenant_ID"], Guid.Empty, F_Name);
             if (taken != 0) return taken.ToString();
@@ -171,7 +171,7 @@ namespace Velnera.WebServices
             dto.F_Name = F_Name;
             dto.F_Create_User_Account = dto.F_Last_Modify_User_Account = currentUser;
             dto.F_Create_Time = dto.F_Last_Modify_Time = DateTime.Now;
-            S.Add(Projects, dto);
+            store.Add(Projects, dto);
             return "1";
         }
 
@@ -179,7 +179,7 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return 0;
             ProjectTables();
-            DataRow p = S.Find(Projects, "F_Project_ID", F_Project_ID).FirstOrDefault();
+            DataRow p = store.Find(Projects, "F_Project_ID", F_Project_ID).FirstOrDefault();
             if (p == null) return -1;
             p["F_Status"] = F_Status;
             p["F_Last_Modify_Time"] = DateTime.Now;
@@ -192,8 +192,8 @@ namespace Velnera.WebServices
             if (Member(ticket) == null) return 0;
             ProjectTables();
             if (dto.F_Track_Obj_ID == Guid.Empty) return -1;
-            DataRow t = S.Find(TTracks, "F_Member_ID", dto.F_Member_ID, "F_Track_Obj_ID", dto.F_Track_Obj_ID).FirstOrDefault();
-            if (t == null) S.Add(TTracks, dto); else t["F_Status"] = dto.F_Status;
+            DataRow t = store.Find(Tracks, "F_Member_ID", dto.F_Member_ID, "F_Track_Obj_ID", dto.F_Track_Obj_ID).FirstOrDefault();
+            if (t == null) store.Add(Tracks, dto); else t["F_Status"] = dto.F_Status;
             return 1;
         }
 
@@ -202,7 +202,7 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return 0;
             ProjectTables();
-            int n = dto.F_ID != Guid.Empty ? S.Delete(TTracks, "F_ID", dto.F_ID) : S.Delete(TTracks, "F_Member_ID", dto.F_Member_ID, "F_Track_Obj_ID", dto.F_Track_Obj_ID);
+            int n = dto.F_ID != Guid.Empty ? store.Delete(Tracks, "F_ID", dto.F_ID) : store.Delete(Tracks, "F_Member_ID", dto.F_Member_ID, "F_Track_Obj_ID", dto.F_Track_Obj_ID);
             return n > 0 ? 1 : -1;
         }
     }

@@ -17,7 +17,7 @@ namespace Velnera.WebServices
         /// <summary>The store table with the given Guid columns and F_Create_Time added where it lacks them.</summary>
         DataTable Tab(string name, params string[] guidColumns)
         {
-            DataTable t = S.Table(name);
+            DataTable t = store.Table(name);
             foreach (string c in guidColumns) if (!t.Columns.Contains(c)) t.Columns.Add(c, typeof(Guid));
             if (!t.Columns.Contains("F_Create_Time")) t.Columns.Add("F_Create_Time", typeof(DateTime));
             return t;
@@ -32,7 +32,7 @@ namespace Velnera.WebServices
         /// or creation time the caller's and now.</summary>
         DataRow Put(string table, DataRow from, MemberDTO me, string key)
         {
-            DataRow r = S.AddRow(table, from);
+            DataRow r = store.AddRow(table, from);
             if (Empty(r[key])) r[key] = Guid.NewGuid();
             if (r.Table.Columns.Contains("F_Tenant_ID") && Empty(r["F_Tenant_ID"])) r["F_Tenant_ID"] = me.F_Tenant_ID;
             if (r.Table.Columns.Contains("F_Member_ID") && Empty(r["F_Member_ID"])) r["F_Member_ID"] = me.F_Member_ID;
@@ -55,7 +55,7 @@ namespace Velnera.WebServices
         {
             MemberDTO me = Member(ticket);
             if (me == null) return null;
-            return Store.Zip(S.Set(PurchasePlans, Store.Sort(S.Find(PurchasePlans, "F_Tenant_ID", me.F_Tenant_ID, "F_Project_ID", F_Project_ID), "F_Create_Time", true)));
+            return Store.Zip(store.Set(PurchasePlans, Store.Sort(store.Find(PurchasePlans, "F_Tenant_ID", me.F_Tenant_ID, "F_Project_ID", F_Project_ID), "F_Create_Time", true)));
         }
 
         /// <summary>The purchase plans (with their F_BOM_XML) of the comma-separated ids, in the caller's tenant.</summary>
@@ -64,7 +64,7 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return null;
             string[] ids = Ids(F_Purchase_Plan_IDs);
-            return Store.Zip(S.Set(PurchasePlans, S.Find(PurchasePlans, "F_Tenant_ID", me.F_Tenant_ID).Where(r => ids.Any(i => Store.Same(r["F_Purchase_Plan_ID"], i)))));
+            return Store.Zip(store.Set(PurchasePlans, store.Find(PurchasePlans, "F_Tenant_ID", me.F_Tenant_ID).Where(r => ids.Any(i => Store.Same(r["F_Purchase_Plan_ID"], i)))));
         }
 
         /// <summary>Deletes the caller's tenant's purchase plans of the ids: 1; -1 when none of them is stored.</summary>
@@ -73,7 +73,7 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return 0;
             int n = 0;
-            foreach (string id in F_Purchase_Plan_IDs ?? new string[0]) n += S.Delete(PurchasePlans, "F_Purchase_Plan_ID", id, "F_Tenant_ID", me.F_Tenant_ID);
+            foreach (string id in F_Purchase_Plan_IDs ?? new string[0]) n += store.Delete(PurchasePlans, "F_Purchase_Plan_ID", id, "F_Tenant_ID", me.F_Tenant_ID);
             return n > 0 ? 1 : -1;
         }
 
@@ -122,10 +122,10 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return null;
             Tab(Inquiries, "F_Inquiry_ID", "F_Tenant_ID", "F_Member_ID");
-            List<DataRow> rows = S.Find(Inquiries, "F_Inquiry_ID", F_Inquiry_ID, "F_Tenant_ID", me.F_Tenant_ID);
-            DataSet ds = S.Set(Inquiries, rows);
+            List<DataRow> rows = store.Find(Inquiries, "F_Inquiry_ID", F_Inquiry_ID, "F_Tenant_ID", me.F_Tenant_ID);
+            DataSet ds = store.Set(Inquiries, rows);
             Tab(InquiryDetails, "F_Inquiry_Detail_ID", "F_Inquiry_ID");
-            ds.Tables.Add(S.Set(InquiryDetails, rows.Count == 0 ? new List<DataRow>() : S.Find(InquiryDetails, "F_Inquiry_ID", F_Inquiry_ID)).Tables[0].Copy());
+            ds.Tables.Add(store.Set(InquiryDetails, rows.Count == 0 ? new List<DataRow>() : store.Find(InquiryDetails, "F_Inquiry_ID", F_Inquiry_ID)).Tables[0].Copy());
             return Store.Zip(ds);
         }
 
@@ -137,9 +137,9 @@ namespace Velnera.WebServices
             if (me == null) return null;
             dto = dto ?? new QueryInquiryDTO();
             Tab(Inquiries, "F_Inquiry_ID", "F_Tenant_ID", "F_Member_ID");
-            var rows = S.Find(Inquiries, "F_Tenant_ID", string.IsNullOrEmpty(dto.F_Tenant_ID) ? me.F_Tenant_ID.ToString() : dto.F_Tenant_ID)
+            var rows = store.Find(Inquiries, "F_Tenant_ID", string.IsNullOrEmpty(dto.F_Tenant_ID) ? me.F_Tenant_ID.ToString() : dto.F_Tenant_ID)
                 .Where(r => (string.IsNullOrEmpty(dto.F_Member_ID) || Store.Same(r["F_Member_ID"], dto.F_Member_ID)) && Store.Like(r, "F_Title", dto.F_Title));
-            return Store.Zip(S.Page(Inquiries, Newest(rows), intPageSize, intPage));
+            return Store.Zip(store.Page(Inquiries, Newest(rows), intPageSize, intPage));
         }
 
         /// <summary>The inquiries the caller submitted, newest first.</summary>
@@ -148,7 +148,7 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return null;
             Tab(Inquiries, "F_Inquiry_ID", "F_Tenant_ID", "F_Member_ID");
-            return Store.Zip(S.Set(Inquiries, Newest(S.Find(Inquiries, "F_Tenant_ID", me.F_Tenant_ID, "F_Member_ID", me.F_Member_ID))));
+            return Store.Zip(store.Set(Inquiries, Newest(store.Find(Inquiries, "F_Tenant_ID", me.F_Tenant_ID, "F_Member_ID", me.F_Member_ID))));
         }
 
         /// <summary>Deletes the caller's tenant's inquiries of the ids and their details: 1; -1 when none of them is stored.</summary>
@@ -159,8 +159,8 @@ namespace Velnera.WebServices
             int n = 0;
             foreach (string id in F_Purchase_Plan_IDs ?? new string[0])
             {
-                if (S.Delete(Inquiries, "F_Inquiry_ID", id, "F_Tenant_ID", me.F_Tenant_ID) == 0) continue;
-                S.Delete(InquiryDetails, "F_Inquiry_ID", id);
+                if (store.Delete(Inquiries, "F_Inquiry_ID", id, "F_Tenant_ID", me.F_Tenant_ID) == 0) continue;
+                store.Delete(InquiryDetails, "F_Inquiry_ID", id);
                 n++;
             }
             return n > 0 ? 1 : -1;
@@ -170,13 +170,13 @@ namespace Velnera.WebServices
         public byte[] GetProjectMemberList(string ticket, string F_Project_ID)
         {
             if (Member(ticket) == null) return null;
-            DataSet ds = S.Set(ProjectMembers, S.Find(ProjectMembers, "F_Project_ID", F_Project_ID));
+            DataSet ds = store.Set(ProjectMembers, store.Find(ProjectMembers, "F_Project_ID", F_Project_ID));
             DataTable t = ds.Tables[0];
             t.Columns.Add("F_Login_ID", typeof(string));
             t.Columns.Add("F_NickName", typeof(string));
             foreach (DataRow r in t.Rows)
             {
-                DataRow m = S.Find(Members, "F_Member_ID", r["F_Member_ID"]).FirstOrDefault();
+                DataRow m = store.Find(Members, "F_Member_ID", r["F_Member_ID"]).FirstOrDefault();
                 if (m == null) continue;
                 r["F_Login_ID"] = m["F_Login_ID"];
                 r["F_NickName"] = m["F_NickName"];

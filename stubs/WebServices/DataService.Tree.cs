@@ -16,7 +16,7 @@ namespace Velnera.WebServices
 
         DataTable TreeTable()
         {
-            DataTable t = S.Table(Tree, typeof(ProjectTreeDTO));
+            DataTable t = store.Table(Tree, typeof(ProjectTreeDTO));
             if (!t.Columns.Contains("F_Order")) t.Columns.Add("F_Order", typeof(int));
             if (!t.Columns.Contains("F_Price_Time")) t.Columns.Add("F_Price_Time", typeof(DateTime));
             return t;
@@ -39,7 +39,7 @@ namespace Velnera.WebServices
         DataRow Node(object project, object node)
         {
             TreeTable();
-            return S.Find(Tree, "F_Project_ID", project, "F_ProjectTree_ID", node).FirstOrDefault();
+            return store.Find(Tree, "F_Project_ID", project, "F_ProjectTree_ID", node).FirstOrDefault();
         }
 
         /// <summary>The nodes under the node (all levels), walking F_ParentID.</summary>
@@ -50,7 +50,7 @@ namespace Velnera.WebServices
             var next = new Queue<object>(new[] { node });
             while (next.Count > 0)
             {
-                foreach (DataRow r in S.Find(Tree, "F_Project_ID", project, "F_ParentID", next.Dequeue()))
+                foreach (DataRow r in store.Find(Tree, "F_Project_ID", project, "F_ParentID", next.Dequeue()))
                 {
                     all.Add(r);
                     next.Enqueue(r["F_ProjectTree_ID"]);
@@ -63,7 +63,7 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return null;
             TreeTable();
-            return Store.Zip(S.Set(Tree, Store.Sort(S.Find(Tree, "F_Project_ID", F_Project_ID), "F_Order", true)));
+            return Store.Zip(store.Set(Tree, Store.Sort(store.Find(Tree, "F_Project_ID", F_Project_ID), "F_Order", true)));
         }
 
         public byte[] GetProjectTreeSubList(string ticket, string F_Project_ID, string F_ProjectTree_ID, bool includeParent)
@@ -72,7 +72,7 @@ namespace Velnera.WebServices
             List<DataRow> rows = SubNodes(F_Project_ID, F_ProjectTree_ID);
             DataRow parent = Node(F_Project_ID, F_ProjectTree_ID);
             if (includeParent && parent != null) rows.Insert(0, parent);
-            return Store.Zip(S.Set(Tree, rows));
+            return Store.Zip(store.Set(Tree, rows));
         }
 
         /// <summary>Adds the node last among its siblings: 1; -1 when its parent is not a node of the project.</summary>
@@ -81,8 +81,8 @@ namespace Velnera.WebServices
             if (Member(ticket) == null) return 0;
             TreeTable();
             if (dto.F_ParentID != Guid.Empty && Node(dto.F_Project_ID, dto.F_ParentID) == null) return -1;
-            int order = S.Find(Tree, "F_Project_ID", dto.F_Project_ID, "F_ParentID", dto.F_ParentID).Count;
-            S.Add(Tree, dto)["F_Order"] = order;
+            int order = store.Find(Tree, "F_Project_ID", dto.F_Project_ID, "F_ParentID", dto.F_ParentID).Count;
+            store.Add(Tree, dto)["F_Order"] = order;
             return 1;
         }
 
@@ -91,7 +91,7 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return 0;
             TreeTable();
-            return S.Update(Tree, dto, "F_ProjectTree_ID", "F_Project_ID", "F_ParentID") == null ? -1 : 1;
+            return store.Update(Tree, dto, "F_ProjectTree_ID", "F_Project_ID", "F_ParentID") == null ? -1 : 1;
         }
 
         /// <summary>Removes the node, the nodes under it, their BOM versions and assignments: 1; -1 when there is none.</summary>
@@ -101,14 +101,14 @@ namespace Velnera.WebServices
             TreeTable();
             BomTable();
             AssignTable();
-            DataRow node = S.Find(Tree, "F_ProjectTree_ID", F_ProjectTree_ID).FirstOrDefault();
+            DataRow node = store.Find(Tree, "F_ProjectTree_ID", F_ProjectTree_ID).FirstOrDefault();
             if (node == null) return -1;
             List<DataRow> rows = SubNodes(node["F_Project_ID"], F_ProjectTree_ID);
             rows.Add(node);
             foreach (DataRow r in rows)
             {
-                S.Delete(Boms, "F_ProjectTree_ID", r["F_ProjectTree_ID"]);
-                S.Delete(Assigns, "F_ProjectTree_ID", r["F_ProjectTree_ID"]);
+                store.Delete(Boms, "F_ProjectTree_ID", r["F_ProjectTree_ID"]);
+                store.Delete(Assigns, "F_ProjectTree_ID", r["F_ProjectTree_ID"]);
             }
             Store.Delete(rows);
             return 1;
@@ -124,7 +124,7 @@ namespace Velnera.WebServices
             if (node == null || !Store.Same(node["F_ParentID"], string.IsNullOrEmpty(OldParent) ? Guid.Empty.ToString() : OldParent)
                 || (to != Guid.Empty && Node(F_Project_ID, to) == null) || Store.Same(to, F_ProjectTree_ID)
                 || SubNodes(F_Project_ID, F_ProjectTree_ID).Any(r => Store.Same(r["F_ProjectTree_ID"], to))) return -1;
-            var siblings = Store.Sort(S.Find(Tree, "F_Project_ID", F_Project_ID, "F_ParentID", to).Where(r => r != node), "F_Order", true).ToList();
+            var siblings = Store.Sort(store.Find(Tree, "F_Project_ID", F_Project_ID, "F_ParentID", to).Where(r => r != node), "F_Order", true).ToList();
             siblings.Insert(Math.Max(0, Math.Min(NewOrder, siblings.Count)), node);
             node["F_ParentID"] = to;
             for (int i = 0; i < siblings.Count; i++) siblings[i]["F_Order"] = i;
@@ -146,9 +146,9 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return null;
             TreeTable();
-            DataSet ds = S.Set(Tree, Store.Sort(S.Find(Tree, "F_Project_ID", F_Project_ID), "F_Order", true));
-            var ids = S.Find(ProjectMembers, "F_Project_ID", F_Project_ID).Select(r => Store.Text(r["F_Member_ID"])).ToList();
-            DataTable members = S.Set(Members, S.Find(Members).Where(r => ids.Contains(Store.Text(r["F_Member_ID"]))), "F_Password").Tables[0];
+            DataSet ds = store.Set(Tree, Store.Sort(store.Find(Tree, "F_Project_ID", F_Project_ID), "F_Order", true));
+            var ids = store.Find(ProjectMembers, "F_Project_ID", F_Project_ID).Select(r => Store.Text(r["F_Member_ID"])).ToList();
+            DataTable members = store.Set(Members, store.Find(Members).Where(r => ids.Contains(Store.Text(r["F_Member_ID"]))), "F_Password").Tables[0];
             members.DataSet.Tables.Remove(members);
             ds.Tables.Add(members);
             return Store.Zip(ds);
@@ -158,14 +158,14 @@ namespace Velnera.WebServices
 
         DataTable AssignTable()
         {
-            return S.Table(Assigns, typeof(ProjectTreeAssignDTO));
+            return store.Table(Assigns, typeof(ProjectTreeAssignDTO));
         }
 
         public byte[] GetProjectTreeAssignList(string ticket, string F_Project_ID)
         {
             if (Member(ticket) == null) return null;
             AssignTable();
-            return Store.Zip(S.Set(Assigns, Store.Sort(S.Find(Assigns, "F_Project_ID", F_Project_ID), "F_Assign_Time", true)));
+            return Store.Zip(store.Set(Assigns, Store.Sort(store.Find(Assigns, "F_Project_ID", F_Project_ID), "F_Assign_Time", true)));
         }
 
         /// <summary>Gives the nodes to the executors (the caller assigning them), adding an assignment for a node
@@ -179,7 +179,7 @@ namespace Velnera.WebServices
             foreach (ProjectTreeAssignDTO d in dtoArray ?? new ProjectTreeAssignDTO[0])
             {
                 if (Node(d.F_Project_ID, d.F_ProjectTree_ID) == null) continue;
-                DataRow r = S.Find(Assigns, "F_ProjectTree_ID", d.F_ProjectTree_ID).FirstOrDefault() ?? S.Add(Assigns, d);
+                DataRow r = store.Find(Assigns, "F_ProjectTree_ID", d.F_ProjectTree_ID).FirstOrDefault() ?? store.Add(Assigns, d);
                 r["F_Executor"] = executorStr;
                 r["F_Assign"] = me.F_Member_ID;
                 r["F_Assign_Time"] = DateTime.Now;
@@ -196,7 +196,7 @@ namespace Velnera.WebServices
             int n = 0;
             foreach (ProjectTreeAssignDTO d in dtoList ?? new ProjectTreeAssignDTO[0])
             {
-                foreach (DataRow r in S.Find(Assigns, "F_Project_Tree_Assign_ID", d.F_Project_Tree_Assign_ID)) { r["F_Plan_Finish_Time"] = d.F_Plan_Finish_Time; n++; }
+                foreach (DataRow r in store.Find(Assigns, "F_Project_Tree_Assign_ID", d.F_Project_Tree_Assign_ID)) { r["F_Plan_Finish_Time"] = d.F_Plan_Finish_Time; n++; }
             }
             return n > 0 ? 1 : -1;
         }
@@ -206,7 +206,7 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return 0;
             AssignTable();
-            DataRow r = S.Find(Assigns, "F_Project_Tree_Assign_ID", dto.F_Project_Tree_Assign_ID).FirstOrDefault();
+            DataRow r = store.Find(Assigns, "F_Project_Tree_Assign_ID", dto.F_Project_Tree_Assign_ID).FirstOrDefault();
             if (r == null) return -1;
             r["F_Remark"] = dto.F_Remark ?? "";
             return 1;
@@ -219,7 +219,7 @@ namespace Velnera.WebServices
             AssignTable();
             dto = dto ?? new QueryTaskDTO();
             string member = !string.IsNullOrEmpty(dto.F_Member_ID) ? dto.F_Member_ID : !string.IsNullOrEmpty(dto.MemberID) ? dto.MemberID : me.F_Member_ID.ToString();
-            var rows = S.Find(Assigns).Where(r => Store.Like(r, "F_Executor", member)
+            var rows = store.Find(Assigns).Where(r => Store.Like(r, "F_Executor", member)
                 && (string.IsNullOrEmpty(dto.Assigner) || Store.Same(r["F_Assign"], dto.Assigner))
                 && (Store.Like(r, "F_Remark", dto.QueryStr) || Store.Like(r, "F_Execute_Desc", dto.QueryStr))
                 && (dto.StartTime == null || (DateTime)r["F_Assign_Time"] >= dto.StartTime.Value)
@@ -233,14 +233,14 @@ namespace Velnera.WebServices
             MemberDTO me = Member(ticket);
             if (me == null) return null;
             var ids = TaskRows(me, null).Select(r => Store.Text(r["F_Assign"])).ToList();
-            return Store.Zip(S.Set(Members, S.Find(Members).Where(r => ids.Contains(Store.Text(r["F_Member_ID"]))), "F_Password"));
+            return Store.Zip(store.Set(Members, store.Find(Members).Where(r => ids.Contains(Store.Text(r["F_Member_ID"]))), "F_Password"));
         }
 
         public byte[] GetTaskList(string ticket, QueryTaskDTO dto, int intPageSize, int intPageIndex)
         {
             MemberDTO me = Member(ticket);
             if (me == null) return null;
-            return Store.Zip(S.Page(Assigns, TaskRows(me, dto), intPageSize, intPageIndex));
+            return Store.Zip(store.Page(Assigns, TaskRows(me, dto), intPageSize, intPageIndex));
         }
 
         /// <summary>The number of tasks GetTaskList pages through; -1 for an expired ticket.</summary>

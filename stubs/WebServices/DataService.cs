@@ -15,8 +15,8 @@ namespace Velnera.WebServices
 
         public DataServiceStandIn(Store store) : base(store)
         {
-            S.Table(ProjectMembers, typeof(ProjectMemberDTO));
-            DataTable plans = S.Table(PurchasePlans);
+            store.Table(ProjectMembers, typeof(ProjectMemberDTO));
+            DataTable plans = store.Table(PurchasePlans);
             if (plans.Columns.Count == 0)
             {
                 plans.Columns.Add("F_Purchase_Plan_ID", typeof(Guid));
@@ -36,8 +36,8 @@ namespace Velnera.WebServices
         {
             MemberDTO me = Member(ticket);
             if (me == null) return null;
-            var rows = S.Find(Members, "F_Tenant_ID", me.F_Tenant_ID).Where(r => !(bool)r["F_IsLocked"] && (bool)r["F_IsValid"]);
-            return Store.Zip(S.Set(Members, Store.Sort(rows, "F_Login_ID", true), "F_Password"));
+            var rows = store.Find(Members, "F_Tenant_ID", me.F_Tenant_ID).Where(r => !(bool)r["F_IsLocked"] && (bool)r["F_IsValid"]);
+            return Store.Zip(store.Set(Members, Store.Sort(rows, "F_Login_ID", true), "F_Password"));
         }
 
         /// <summary>All members of the caller's tenant, locked ones too.</summary>
@@ -45,7 +45,7 @@ namespace Velnera.WebServices
         {
             MemberDTO me = Member(ticket);
             if (me == null) return null;
-            return Store.Zip(S.Set(Members, Store.Sort(S.Find(Members, "F_Tenant_ID", me.F_Tenant_ID), "F_Login_ID", true), "F_Password"));
+            return Store.Zip(store.Set(Members, Store.Sort(store.Find(Members, "F_Tenant_ID", me.F_Tenant_ID), "F_Login_ID", true), "F_Password"));
         }
 
         /// <summary>Makes the given members the members of their projects (the projects' other members are removed): 1; -1 none given.</summary>
@@ -53,7 +53,7 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return 0;
             if (dtos == null || dtos.Length == 0) return -1;
-            foreach (Guid p in dtos.Select(d => d.F_Project_ID).Distinct()) S.Delete(ProjectMembers, "F_Project_ID", p);
+            foreach (Guid p in dtos.Select(d => d.F_Project_ID).Distinct()) store.Delete(ProjectMembers, "F_Project_ID", p);
             return InsertProjectMember2(ticket, dtos);
         }
 
@@ -64,9 +64,9 @@ namespace Velnera.WebServices
             if (dtos == null || dtos.Length == 0) return -1;
             foreach (ProjectMemberDTO d in dtos)
             {
-                if (S.Find(ProjectMembers, "F_Project_ID", d.F_Project_ID, "F_Member_ID", d.F_Member_ID).Count > 0) continue;
+                if (store.Find(ProjectMembers, "F_Project_ID", d.F_Project_ID, "F_Member_ID", d.F_Member_ID).Count > 0) continue;
                 if (d.F_Created_on == DateTime.MinValue) d.F_Created_on = DateTime.Now;
-                S.Add(ProjectMembers, d);
+                store.Add(ProjectMembers, d);
             }
             return 1;
         }
@@ -76,7 +76,7 @@ namespace Velnera.WebServices
         {
             if (Member(ticket) == null) return 0;
             int n = 0;
-            foreach (string m in F_Member_IDs ?? new string[0]) n += S.Delete(ProjectMembers, "F_Project_ID", F_Project_ID, "F_Member_ID", m);
+            foreach (string m in F_Member_IDs ?? new string[0]) n += store.Delete(ProjectMembers, "F_Project_ID", F_Project_ID, "F_Member_ID", m);
             return n > 0 ? 1 : -1;
         }
 
@@ -104,7 +104,7 @@ namespace Velnera.WebServices
         {
             dto = dto ?? new QueryPurchasePlanDTO();
             string tenant = string.IsNullOrEmpty(dto.F_Tenant_ID) ? me.F_Tenant_ID.ToString() : dto.F_Tenant_ID;
-            var rows = S.Find(PurchasePlans, "F_Tenant_ID", tenant).Where(r =>
+            var rows = store.Find(PurchasePlans, "F_Tenant_ID", tenant).Where(r =>
                 (string.IsNullOrEmpty(dto.F_Member_ID) || Store.Same(r["F_Member_ID"], dto.F_Member_ID))
                 && (dto.F_Status == null || Store.Same(r["F_Status"], dto.F_Status))
                 && (dto.F_CommisGroup == null || Store.Same(r["F_CommisGroup"], dto.F_CommisGroup))
@@ -118,7 +118,7 @@ namespace Velnera.WebServices
         {
             MemberDTO me = Member(ticket);
             if (me == null) return null;
-            return Store.Zip(S.Page(PurchasePlans, PurchasePlanRows(me, dto), intPageSize, intPage));
+            return Store.Zip(store.Page(PurchasePlans, PurchasePlanRows(me, dto), intPageSize, intPage));
         }
 
         /// <summary>The number of purchase plans GetPurchasePlanList pages through; -1 for an expired ticket.</summary>

@@ -263,17 +263,17 @@ namespace Velnera.WebServices
     /// <summary>Base of both services: the store and the ticket's member.</summary>
     public abstract class ServiceStandIn
     {
-        protected readonly Store S;
+        protected readonly Store store;
 
         protected ServiceStandIn(Store store)
         {
-            S = store;
+            this.store = store;
         }
 
         /// <summary>The member of the ticket; null when the ticket was not issued or has ended.</summary>
         protected MemberDTO Member(string ticket)
         {
-            DataRow r = S.MemberRow(ticket);
+            DataRow r = store.MemberRow(ticket);
             return r == null ? null : Store.ToDto<MemberDTO>(r);
         }
     }
