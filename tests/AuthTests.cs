@@ -12,11 +12,10 @@ using Velnera.Common.SCAuthWS;
 using Velnera.Common.SCDataWS;
 using Velnera.Utils;
 using Xunit;
-using R = Velnera.Utils.DataLayerResult;
 
 namespace Velnera.Common.Tests
 {
-    public class AuthJobsTests
+    public class AuthTests
     {
         static string Uid()
         {
@@ -37,9 +36,9 @@ namespace Velnera.Common.Tests
             return (SoapHttpClientProtocol)typeof(DataLayer).GetField("m_WsAuth", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dl);
         }
 
-        static void Ok(R result)
+        static void Ok(DataLayerResult result)
         {
-            Assert.Equal(R.Success, result);
+            Assert.Equal(DataLayerResult.Success, result);
         }
 
         static DataRow Row(DataSet ds)
@@ -93,7 +92,7 @@ namespace Velnera.Common.Tests
             Ok(dl.GetTicket("", "demo", "demo11", dl._EncryptString, false, false));
             Assert.DoesNotContain("~", dl.m_Ticket);
             Assert.Equal("admin", dl.CurrentMemberDTO.F_Login_ID);
-            Assert.Equal(R.LoginParamsMissing, dl.GetTicket("velnera", "", "x", dl._EncryptString, false, false));
+            Assert.Equal(DataLayerResult.LoginParamsMissing, dl.GetTicket("velnera", "", "x", dl._EncryptString, false, false));
             Assert.Equal("参数不对", dl.m_Ticket);
 
             // The three Logout forms end the ticket they name; an ended ticket is not ended twice.
@@ -112,15 +111,15 @@ namespace Velnera.Common.Tests
             DataLayer dl = StandIn.Admin();
             string ticket = dl.m_Ticket;
             // The test login reaches the server, which refuses its fixed password.
-            Assert.Equal(R.PasswdWrong, dl.TestWebProxy("0", "", "", "", "", ""));
-            Assert.Equal(R.PasswdWrong, dl.TestWebProxy("3", "", "", "", "", ""));
+            Assert.Equal(DataLayerResult.PasswdWrong, dl.TestWebProxy("0", "", "", "", "", ""));
+            Assert.Equal(DataLayerResult.PasswdWrong, dl.TestWebProxy("3", "", "", "", "", ""));
             // The signed-in member, the credentials kept for renewing and the ticket stay as they were.
             Assert.Equal("velnera/admin/admin123/" + ticket, dl.CurrentMemberDTO.F_Tenant_Login_ID + "/" + dl.CurrentMemberDTO.F_Login_ID + "/" + dl.CurrentMemberDTO.F_Password + "/" + dl.m_Ticket);
             // Through a dead proxy the login cannot get out (loopback servers bypass proxies, so name another).
             try
             {
                 dl.ResetServerURL("http://ws.example.org/");
-                Assert.Equal(R.NetException, dl.TestWebProxy("1", "127.0.0.1", ClosedPort().ToString(), "user", "pw", ""));
+                Assert.Equal(DataLayerResult.NetException, dl.TestWebProxy("1", "127.0.0.1", ClosedPort().ToString(), "user", "pw", ""));
                 Assert.Same(OtherUtils.GetWebProxy(), Auth(dl).Proxy);
             }
             finally
@@ -177,16 +176,16 @@ namespace Velnera.Common.Tests
             dl = StandIn.Admin();
             Assert.Equal("1", dl.RemoveTenantAllMember(id.ToString()));
             Assert.Equal("[]", dl.GetTenantMemberList(id.ToString()));
-            Assert.Equal(R.UserNotExists, dl.Login(login, "boss", "pw1"));
+            Assert.Equal(DataLayerResult.UserNotExists, dl.Login(login, "boss", "pw1"));
             dl = StandIn.Admin();
             Ok(dl.UpdateTenant(new TenantDTO { F_Tenant_ID = id, F_Name = "Renamed " + login, F_Login_ID = login, F_Expiry_Date = DateTime.Now.AddDays(-1) }));
-            Assert.Equal(R.TenantAccountExpired, dl.Login(login, "boss", "pw1"));
+            Assert.Equal(DataLayerResult.TenantAccountExpired, dl.Login(login, "boss", "pw1"));
 
             dl = StandIn.Admin();
             Ok(dl.DeleteTenant(id));
             Ok(dl.GetTenantOne(id));
             Assert.Equal(0, dl.DsTenantOne.Tables[0].Rows.Count);
-            Assert.Equal(R.TenantNotExists, dl.Login(login, "boss", "pw1"));
+            Assert.Equal(DataLayerResult.TenantNotExists, dl.Login(login, "boss", "pw1"));
         }
 
         [Fact]
@@ -201,7 +200,7 @@ namespace Velnera.Common.Tests
                 Guid boss = dl.CurrentMemberDTO.F_Member_ID;
                 Ok(dl.InsertMember(new MemberDTO { F_Login_ID = "ann", F_NickName = "Ann", F_Password = "pw3", F_Mail = "ann@example.org" }));
                 Assert.Equal("新增用户成功", dl.StrError);
-                Assert.Equal(R.NoPermissions, dl.InsertMember(new MemberDTO { F_Login_ID = "bob", F_Mail = "ann@example.org" }));
+                Assert.Equal(DataLayerResult.NoPermissions, dl.InsertMember(new MemberDTO { F_Login_ID = "bob", F_Mail = "ann@example.org" }));
                 Assert.Equal("该邮箱已存在", dl.StrError);
 
                 Ok(dl.GetMemberList(new QueryMemberDTO { LoginId = "ann" }, 10, 0));
@@ -225,7 +224,7 @@ namespace Velnera.Common.Tests
                 Assert.Equal(new[] { "boss", "clerk" }, dl.DsMember.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["F_Login_ID"]));
                 Ok(dl.GetMemberList(new QueryMemberDTO { IsLocked = true }, 10, 0));
                 Assert.Equal("ann", Row(dl.DsMember4Page)["F_Login_ID"]);
-                Assert.Equal(R.Disaccounted, dl.Login(login, "ann", "pw3"));
+                Assert.Equal(DataLayerResult.Disaccounted, dl.Login(login, "ann", "pw3"));
                 Ok(dl.Login(login, "boss", "pw1"));
                 Ok(dl.LockMember(ann, false));
                 Ok(dl.GetMemberListAll());
@@ -244,7 +243,7 @@ namespace Velnera.Common.Tests
                 Ok(dl.Login(login, "boss", "pw9"));
 
                 Ok(dl.DeleteMember(ann));
-                Assert.Equal(R.NoPermissions, dl.DeleteMember(ann));
+                Assert.Equal(DataLayerResult.NoPermissions, dl.DeleteMember(ann));
                 dl = StandIn.Admin();
                 Ok(dl.GetMemberListAll(tenant.ToString()));
                 Assert.Equal(new[] { "boss", "clerk" }, dl.DsMember.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["F_Login_ID"]));
@@ -263,7 +262,7 @@ namespace Velnera.Common.Tests
             Guid id = Guid.NewGuid();
             var lic = new SoftwareLicensingDTO { F_License_ID = id, F_Tenant_ID = dl.CurrentMemberDTO.F_Tenant_ID, F_SO_No = so, F_SO_Time = DateTime.Now, F_Software_NameVersion = "Suite 1.0", F_MaxLgoinNumber = 3 };
             Ok(dl.InsertSoftwareLicensing(lic));
-            Assert.Equal(R.NoPermissions, dl.InsertSoftwareLicensing(lic));
+            Assert.Equal(DataLayerResult.NoPermissions, dl.InsertSoftwareLicensing(lic));
             lic.F_Saler = "Lee";
             Ok(dl.UpdateSoftwareLicensing(lic));
             Ok(dl.UpdateMaxLgoinNumber(id.ToString(), 8));
@@ -291,8 +290,8 @@ namespace Velnera.Common.Tests
             Assert.Equal(0, dl.IntSoftwareLicensingCount);
             Ok(dl.GetEncryptDogListAll(id.ToString()));
             Assert.Equal(0, dl.DsEncryptDogListAll.Tables[0].Rows.Count);
-            Assert.Equal(R.NoPermissions, dl.UpdateSoftwareLicensing(lic));
-            Assert.Equal(R.NoPermissions, dl.DeleteSoftwareLicensing(new List<string> { id.ToString() }));
+            Assert.Equal(DataLayerResult.NoPermissions, dl.UpdateSoftwareLicensing(lic));
+            Assert.Equal(DataLayerResult.NoPermissions, dl.DeleteSoftwareLicensing(new List<string> { id.ToString() }));
         }
 
         [Fact]
@@ -343,25 +342,25 @@ namespace Velnera.Common.Tests
             // A renewal that fails gives its own result.
             dl.m_Ticket = "expired";
             dl.CurrentMemberDTO.F_Password = "wrong";
-            Assert.Equal(R.PasswdWrong, dl.GetTenantListAll());
+            Assert.Equal(DataLayerResult.PasswdWrong, dl.GetTenantListAll());
 
-            Assert.Equal(R.PasswdWrong, dl.Login("velnera", "admin", "wrong"));
-            Assert.Equal(R.UserNotExists, dl.Login("velnera", "nobody", "x"));
-            Assert.Equal(R.TenantNotExists, dl.Login(Uid(), "admin", "admin123"));
+            Assert.Equal(DataLayerResult.PasswdWrong, dl.Login("velnera", "admin", "wrong"));
+            Assert.Equal(DataLayerResult.UserNotExists, dl.Login("velnera", "nobody", "x"));
+            Assert.Equal(DataLayerResult.TenantNotExists, dl.Login(Uid(), "admin", "admin123"));
 
             dl = StandIn.Admin();
-            Assert.Equal(R.NoPermissions, dl.InsertMember(new MemberDTO { F_Login_ID = "admin" }));
+            Assert.Equal(DataLayerResult.NoPermissions, dl.InsertMember(new MemberDTO { F_Login_ID = "admin" }));
             Assert.Equal("该登录id已存在", dl.StrError);
             // The stand-in faults on a department id that is no Guid.
-            Assert.Equal(R.NoPermissions, dl.ChangeMemberDepartment(admin, "no-guid"));
+            Assert.Equal(DataLayerResult.NoPermissions, dl.ChangeMemberDepartment(admin, "no-guid"));
 
             try
             {
                 dl = DataLayer.getInstance("http://127.0.0.1:" + ClosedPort() + "/", default(GlobalDefines.SoftwareSubmitFrom), "");
-                Assert.Equal(R.NetException, dl.Login("velnera", "admin", "admin123"));
+                Assert.Equal(DataLayerResult.NetException, dl.Login("velnera", "admin", "admin123"));
                 Assert.Null(dl.m_Ticket);
                 DateTime time;
-                Assert.Equal(R.NetException, dl.GetServerTime(out time));
+                Assert.Equal(DataLayerResult.NetException, dl.GetServerTime(out time));
                 Assert.Equal("-1", dl.Logout());
             }
             finally

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    public class OrgJobsTests
+    public class OrgTests
     {
         static DataRow Dep(DataLayer dl, string name)
         {

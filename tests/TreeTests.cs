@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    public class TreeJobsTests
+    public class TreeTests
     {
         static string[] Col(DataSet ds, string col)
         {

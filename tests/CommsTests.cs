@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    public class CommsJobsTests
+    public class CommsTests
     {
         const DataLayerResult Ok = DataLayerResult.Success;
 
@@ -139,8 +139,8 @@ namespace Velnera.Common.Tests
             DataLayer dl = StandIn.Admin();
             string text = Guid.NewGuid().ToString();
             Assert.Equal(Ok, dl.InsertUserInfoCollect(new UserInfoCollectDTO { F_Info_Content = text }));
-            Assert.Equal(Ok, dl.InsertBugInfoCollect(new BugInfoCollectDTO { F_SoftName = 1, F_Info_Type = "30", F_Info_Content = text }));
-            Assert.Equal(DataLayerResult.NoPermissions, dl.InsertBugInfoCollect(new BugInfoCollectDTO { F_SoftName = 1 }));
+            Assert.Equal(Ok, dl.InsertBugInfoCollect(new BugInfoCollectDTO { F_SoftName = (int)GlobalDefines.SoftwareSubmitFrom.Client, F_Info_Type = "30", F_Info_Content = text }));
+            Assert.Equal(DataLayerResult.NoPermissions, dl.InsertBugInfoCollect(new BugInfoCollectDTO { F_SoftName = (int)GlobalDefines.SoftwareSubmitFrom.Client }));
             Assert.Equal(Ok, dl.InsertBugInfoCollect((int)GlobalDefines.SoftwareSubmitFrom.BomEditor, "first " + text));
             Assert.Equal(Ok, dl.InsertBugInfoCollect((int)GlobalDefines.SoftwareSubmitFrom.PurchaseManager, "20", "second " + text));
 

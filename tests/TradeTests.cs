@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    public class TradeJobsTests
+    public class TradeTests
     {
         /// <summary>A DataSet of one table per entry: the table's column names, then its rows' values.</summary>
         static DataSet Set(params object[][] tables)
