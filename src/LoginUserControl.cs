@@ -166,7 +166,7 @@ namespace Velnera.Common
                 uniformLoginUserControl1.linkLabelCancel.Text = "关闭";
                 m_DataLayer.CurrentMemberDTO = new Velnera.Common.SCAuthWS.MemberDTO();
                 ParentForm.DialogResult = DialogResult.None;
-                if (!myBbackgroundWorker.IsBusy)
+                if (!myBackgroundWorker.IsBusy)
                 {
                     uniformLoginUserControl1.btnOK.Text = "取消";
                     this.Cursor = Cursors.WaitCursor;
@@ -176,7 +176,7 @@ namespace Velnera.Common
                     {
                         this.uniformLoginUserControl1.circularProgress1.IsRunning = true;
                         this.uniformLoginUserControl1.circularProgress1.Visible = true;
-                        myBbackgroundWorker.RunWorkerAsync(new string[] { uniformLoginUserControl1.txtTenantName.Text, uniformLoginUserControl1.txtUserName.Text, uniformLoginUserControl1.txtPassword.Text });
+                        myBackgroundWorker.RunWorkerAsync(new string[] { uniformLoginUserControl1.txtTenantName.Text, uniformLoginUserControl1.txtUserName.Text, uniformLoginUserControl1.txtPassword.Text });
 
                     }
                     else
@@ -186,9 +186,9 @@ namespace Velnera.Common
                 }
                 else
                 {
-                    if (myBbackgroundWorker.WorkerSupportsCancellation == true)
+                    if (myBackgroundWorker.WorkerSupportsCancellation == true)
                     {
-                        myBbackgroundWorker.CancelAsync();
+                        myBackgroundWorker.CancelAsync();
                         do
                         {
                             Application.DoEvents();
@@ -198,7 +198,7 @@ namespace Velnera.Common
                             uniformLoginUserControl1.circularProgress1.IsRunning = false;
                             uniformLoginUserControl1.circularProgress1.Visible = false;
                         }
-                        while (myBbackgroundWorker.IsBusy);
+                        while (myBackgroundWorker.IsBusy);
                         uniformLoginUserControl1.btnOK.Enabled = true;
                     }
                 }
@@ -275,19 +275,19 @@ namespace Velnera.Common
         }
 
         #region 线程
-        private BackgroundWorker myBbackgroundWorker;
+        private BackgroundWorker myBackgroundWorker;
 
         private void InitializeComponentBackgroundWorker()
         {
-            this.myBbackgroundWorker = new System.ComponentModel.BackgroundWorker();
-            this.myBbackgroundWorker.WorkerReportsProgress = true;
-            this.myBbackgroundWorker.WorkerSupportsCancellation = true;
-            this.myBbackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.myBbackgroundWorker_DoWork);
-            this.myBbackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.myBbackgroundWorker_RunWorkerCompleted);
-            this.myBbackgroundWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.myBbackgroundWorker_ProgressChanged);
+            this.myBackgroundWorker = new System.ComponentModel.BackgroundWorker();
+            this.myBackgroundWorker.WorkerReportsProgress = true;
+            this.myBackgroundWorker.WorkerSupportsCancellation = true;
+            this.myBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.myBackgroundWorker_DoWork);
+            this.myBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.myBackgroundWorker_RunWorkerCompleted);
+            this.myBackgroundWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.myBackgroundWorker_ProgressChanged);
         }
         Velnera.Utils.DataLayerResult dlResult;
-        void myBbackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        void myBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             try
             {
@@ -312,11 +312,11 @@ namespace Velnera.Common
                 dlResult = DataLayerResult.NoResult;
             }
         }
-        private void myBbackgroundWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        private void myBackgroundWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
         }
 
-        private void myBbackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        private void myBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             if (uniformLoginUserControl1.btnOK.Text != "取消")
             {
